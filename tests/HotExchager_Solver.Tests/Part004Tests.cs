@@ -1,0 +1,16 @@
+using VersionControl;
+using Xunit;
+
+namespace HotExchager_Solver.Tests
+{
+    public class Part004Tests
+    {
+        [Fact]
+        public void VersionLabelsAreBuiltFromTheVersion()
+        {
+            Assert.Equal("версия " + HeatExchangerVersion.Version, HeatExchangerVersion.FullVersion_Ru);
+            Assert.Equal("version " + HeatExchangerVersion.Version, HeatExchangerVersion.FullVersion_En);
+            Assert.Equal(HeatExchangerVersion.Version, new HeatExchangerVersion().ToString());
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Globalization;
+using System.Threading;
+using Xunit;
+
+// The forms share static state and WinForms wants one thread at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace System.Runtime.CompilerServices
+{
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
+namespace HotExchager_Solver.Tests
+{
+    internal static class TestSetup
+    {
+        // The program parses its input boxes with a decimal comma (NOTES.md), so the tests run under ru-RU as the program does.
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Init()
+        {
+            CultureInfo ru = new CultureInfo("ru-RU");
+            CultureInfo.DefaultThreadCurrentCulture = ru;
+            CultureInfo.DefaultThreadCurrentUICulture = ru;
+            Thread.CurrentThread.CurrentCulture = ru;
+            Thread.CurrentThread.CurrentUICulture = ru;
+        }
+    }
+}
