@@ -306,7 +306,7 @@ namespace Utility
 			string dataFolder=System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			// The name from the file is joined into the path; the check below refuses any result
 			// that falls outside the application data folder.
-			string outPath=System.IO.Path.GetFullPath(dataFolder+"\\"+FileName);
+			string outPath=System.IO.Path.GetFullPath(System.IO.Path.Combine(dataFolder,FileName));
 			if(!String.Equals(System.IO.Path.GetDirectoryName(outPath),System.IO.Path.GetFullPath(dataFolder),StringComparison.OrdinalIgnoreCase))
 			{
 				return false;
