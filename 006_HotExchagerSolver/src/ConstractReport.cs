@@ -278,9 +278,9 @@ namespace HotExchager_Solver
                 DataRow dr = m_DataTable.Rows[0];
 
 
-                // A DBNull cell falls back to Channel.Normal, 0.0 or false, so a partly filled row
+                // A DBNull cell falls back to Channel.TL, 0.0 or false, so a partly filled row
                 // still yields a record.
-                hr.ChannelType = dr["ChannelType"] != DBNull.Value ? (Channel)((int)dr["ChannelType"]) : Channel.Normal;
+                hr.ChannelType = dr["ChannelType"] != DBNull.Value ? (Channel)((int)dr["ChannelType"]) : Channel.TL;
                 // The "LMTD" column maps to dT on the record, not to a field named LMTD.
                 hr.dT = dr["LMTD"] != DBNull.Value ? (double)dr["LMTD"] : 0.0;
                 hr.Q = dr["Q"] != DBNull.Value ? (double)dr["Q"] : 0.0;
@@ -307,7 +307,7 @@ namespace HotExchager_Solver
                 hr.AlfaCold = dr["AlfaCold"] != DBNull.Value ? (double)dr["AlfaCold"] : 0.0;
                 hr.Mixed = dr["Mixed"] != DBNull.Value ? (bool)dr["Mixed"] : false;
 
-                hr.ChannelType1 = dr["ChannelType1"] != DBNull.Value ? (Channel)((int)dr["ChannelType1"]) : Channel.Normal;
+                hr.ChannelType1 = dr["ChannelType1"] != DBNull.Value ? (Channel)((int)dr["ChannelType1"]) : Channel.TL;
                 hr.ChannelCount_TM = dr["ChannelCount_TM"] != DBNull.Value ? (int)dr["ChannelCount_TM"] : 0;
                 hr.WCHot_TM = dr["WCHot_TM"] != DBNull.Value ? (double)dr["WCHot_TM"] : 0.0;
                 hr.WCCold_TM = dr["WCCold_TM"] != DBNull.Value ? (double)dr["WCCold_TM"] : 0.0;

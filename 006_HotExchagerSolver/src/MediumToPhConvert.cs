@@ -21,7 +21,7 @@ namespace HotExchager_Solver
             //Прежде всего мы должны определить функцию, с которой нам с работать.
             //Для этого нам нужно определить какой класс будет ее представлять, а так же
             //какую аппроксимацию нам необходимо реализовать создавая экземпляр этого класса
-            if (Medium.Aprox == Aproximation.Polinom)
+            if (Medium.Aprox == Aproximation.PolynomialCoeff)
             {
                 dep = new PolynomialDependency();
                 // Copies Medium.X into the coefficients in reverse order, so X = {1, 2, 3} gives
@@ -34,7 +34,7 @@ namespace HotExchager_Solver
             }
             else
             {
-                if (Medium.Aprox == Aproximation.Lagrang)
+                if (Medium.Aprox == Aproximation.PolynomialPoint)
                 {
                     dep = new PhisicsDependency.Lagrang();
                     (dep as PhisicsDependency.Lagrang).SetControlPoints(Medium.X, Medium.Y);
@@ -42,7 +42,7 @@ namespace HotExchager_Solver
                 }
                 else
                 {
-                    if (Medium.Aprox == Aproximation.Linear)
+                    if (Medium.Aprox == Aproximation.LinearTrend)
                     {
                         dep = new PolynomialDependency();
                         double[] a = AproximationEx.LinearTrend(Medium.X,Medium.Y);
@@ -51,19 +51,19 @@ namespace HotExchager_Solver
                     }
                     else
                     {
-                        if (Medium.Aprox == Aproximation.ExpHyp)
+                        if (Medium.Aprox == Aproximation.HyperbolicTrend)
                         {
                             dep = new ExpHyperbolic();
                             // C sits 2 below the lowest temperature, so MinT 10 gives C = 8.
                             double C = MinT - 2.0;
-                            AproximationEx.ExpApproximate(Medium.X, Medium.Y, C, ref A, ref B);
+                            AproximationEx.ExpApproximate(Medium.X, Medium.Y, C, out A, out B);
                             (dep as ExpHyperbolic).A = A;
                             (dep as ExpHyperbolic).B = B;
                             (dep as ExpHyperbolic).C = C;
                         }
                         else
                         {
-                            if (Medium.Aprox == Aproximation.LineerPieses)
+                            if (Medium.Aprox == Aproximation.Lines)
                             {
                                 dep = new PhisicsDependency.Lines();
                                 (dep as PhisicsDependency.Lines).SetControlPoints(Medium.X, Medium.Y);

@@ -242,8 +242,8 @@ namespace HotExchager_Solver
 		{
             // Both temporary paths are fixed names in the roaming application data folder, so two
             // saves or loads running at once overwrite each other's files.
-            string tmpShemaPath = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\_shema.xml";
-            string tmpXmlPath   = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\_xml.xml";
+            string tmpShemaPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "_shema.xml");
+            string tmpXmlPath   = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "_xml.xml");
             try
 			{
                 //1.Запись shema xml файла .
@@ -267,9 +267,8 @@ namespace HotExchager_Solver
 				// schema from the data, so it must match the text written on the next line
 				// exactly.
 				file.WriteLine( xmlShemaString.Length);
-				// WriteLine adds a line break after the schema; ReadXml strips two characters
-				// after the schema block to skip it, which assumes the break is exactly two
-				// characters.
+				// WriteLine adds a line break after the schema; ReadXml strips it after the
+				// schema block.
 				file.WriteLine( xmlShemaString);
 				file.WriteLine( xmlString);
 				file.Close ();
@@ -294,8 +293,8 @@ namespace HotExchager_Solver
             if (!File.Exists(FileName))
                 return false;
             bool returnValue = false;
-            string tmpShemaPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\_shema.xml";
-            string tmpXmlPath   = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\_xml.xml";
+            string tmpShemaPath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "_shema.xml");
+            string tmpXmlPath   = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "_xml.xml");
             try
 			{
 				// Чтение иходного файла
@@ -310,9 +309,8 @@ namespace HotExchager_Solver
 				// matching how WriteXml measured the string.
 				file.Read(XmlShemaStringShema, 0,xmlShemaStringShemaLenght);
 				string xmlString  = file.ReadToEnd();
-				// Drops the two-character line break that follows the schema. For example, with a
-				// 1200-character schema, the data starts at character 1202 after the length line.
-				xmlString = xmlString.Remove (0,2);
+				// Drops the line break ("\r\n" or "\n") that follows the schema.
+				xmlString = xmlString.TrimStart ('\r', '\n');
 				// Формирование строк
 				string xmlShemaString = new string(XmlShemaStringShema);
 				file.Close ();

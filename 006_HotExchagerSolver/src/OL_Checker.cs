@@ -1290,6 +1290,9 @@ namespace HotExchager_Solver
             Guid g = (Guid)(drIn["UsePTOSize"]);
             string n = gm.GetName(g);
             GalsaVan.Solver sm = new GalsaVan.Solver();
+            sm.AddMainList();
+            sm.AddTinkeredHE();
+            sm.AddBigSize();
             TalveNex.HotExchanger hem = sm.GetPTOByName(n);
 
             int ShellHotIndex = 0;

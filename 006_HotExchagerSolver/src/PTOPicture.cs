@@ -18,9 +18,9 @@ namespace HotExchager_Solver
         /// </summary>
         public PTOPicture(string StartUpPath)
         {
-            m_SL333 = new Bitmap(StartUpPath + @"\SL333.bmp");
-            m_CommonSL = new Bitmap(StartUpPath + @"\TinkeredHE.bmp");
-            m_Mounted = new Bitmap(StartUpPath + @"\he.bmp");
+            m_SL333 = new Bitmap(System.IO.Path.Combine(StartUpPath, "SL333.bmp"));
+            m_CommonSL = new Bitmap(System.IO.Path.Combine(StartUpPath, "TinkeredHE.bmp"));
+            m_Mounted = new Bitmap(System.IO.Path.Combine(StartUpPath, "he.bmp"));
             if (m_solver.HotExchangerList.Count == 0)
             {
                 m_solver.AddMainList();
@@ -49,7 +49,7 @@ namespace HotExchager_Solver
             TalveNex.HotFeatures hf = m_solver.GetHotFeaturesByName(Name);
             if (Name == "SL333")
             {
-                System.Drawing.Bitmap image = new System.Drawing.Bitmap(System.Windows.Forms.Application.StartupPath + @"\SL333.bmp");
+                System.Drawing.Bitmap image = new System.Drawing.Bitmap(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "SL333.bmp"));
                 bm_width = image.Width;
                 bm_height = image.Height;
                 // Centres the image: width 400 and an image 300 wide give x = 50. A larger image
@@ -72,7 +72,7 @@ namespace HotExchager_Solver
                 // Any other name starting with "SL" uses the common sketch.
                 if (Name.Substring(0,2) == "SL")
                 {
-                    System.Drawing.Bitmap image = new System.Drawing.Bitmap(System.Windows.Forms.Application.StartupPath + @"\TinkeredHE.bmp");
+                    System.Drawing.Bitmap image = new System.Drawing.Bitmap(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "TinkeredHE.bmp"));
                     bm_width = image.Width;
                     bm_height = image.Height;
                     x = (width - bm_width) / 2;
@@ -113,7 +113,7 @@ namespace HotExchager_Solver
                 else
                 {
                     // All remaining names use he.bmp with six labels, including E.
-                    System.Drawing.Bitmap image = new System.Drawing.Bitmap(System.Windows.Forms.Application.StartupPath + @"\he.bmp");
+                    System.Drawing.Bitmap image = new System.Drawing.Bitmap(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "he.bmp"));
                     bm_width = image.Width;
                     bm_height = image.Height;
                     x = (width - bm_width) / 2;
