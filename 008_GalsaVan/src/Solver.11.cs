@@ -41,10 +41,10 @@ namespace GalsaVan
             if (he.Count == 1) record = he.GetRecord(0);
             else // 2, 3, 4
             {
-                if (nConfigIndex == 0) record = he.GetRecord(Channel.Auto);
+                if (nConfigIndex == 0) record = he.GetRecord(Channel.TK);
                 else
-                    if (nConfigIndex == 1) record = he.GetRecord(Channel.Ventilator);
-                    else record = he.GetRecord(Channel.Fan);
+                    if (nConfigIndex == 1) record = he.GetRecord(Channel.TM);
+                    else record = he.GetRecord(Channel.TL);
             }
             record.ChannelsCount = N;
             // Очередность труб - сначала осн. потом доп. т.е.

@@ -42,10 +42,10 @@ namespace GalsaVan
             else
             {
                 if (nConfigIndex == 0)
-                    r = he.GetRecord(Channel.Subcondense);
+                    r = he.GetRecord(Channel.TK);
                 else if (nConfigIndex == 1)
-                    r = he.GetRecord(Channel.Intermediate);
-                else r = he.GetRecord(Channel.Condense);
+                    r = he.GetRecord(Channel.TM);
+                else r = he.GetRecord(Channel.TL);
             }
             r.ChannelsCount = N;
 

@@ -10,7 +10,7 @@ namespace GalsaVan
 	/// added to m_list. Entries are added in this order, so the position of each model in m_list
 	/// follows the code.
 	/// </summary>
-	public class Solver : Solver_Base
+	public partial class Solver : Solver_Base
 	{
 		/// <summary>
 		/// Takes no input and returns nothing. Calling it a second time appends a second full set
@@ -36,7 +36,7 @@ namespace GalsaVan
 			hex = CreateHotExchanger();
 			
 			// Create Record For Channel Height 0,021 Rev.2	'HH-04'
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.7190,	//A
 				0.4300,	
 				3.9000, 
@@ -52,7 +52,7 @@ namespace GalsaVan
 			//
 			// Set framework for record
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
 			hex.SetInvariantValues ("HH-04", 
 				0.032,	// Dy2
 				0.0420); // Dy1
@@ -67,7 +67,7 @@ namespace GalsaVan
 			// above, so keep this step after that call. Run it exactly once per record: a second
 			// pass would divide A1 again. A DeltaEqual of zero would make leng infinite and A1
 			// zero.
-			TalveNex.HotRecord hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			TalveNex.HotRecord hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			// leng is the ratio of the record's L to its DeltaEqual. For example, L = 0.5 with
 			// DeltaEqual = 0.0025 gives 200, and A1 becomes one two-hundredth of its entered
 			// value.
@@ -151,7 +151,7 @@ namespace GalsaVan
 			
 			// Create Record For Channel Height 0,021 Rev.4	'HH-08'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.6740,	//A
 				0.4300,	
 				3.9000, 
@@ -172,7 +172,7 @@ namespace GalsaVan
 				0.0840); // Dy1
 			// In this model SetInvariantValues runs before SetDefaultDeltaEqual, while HH-04 runs
 			// them the other way round. Either way, both run before the A1 adjustment.
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
 			hex.MaxChannels = 89;
 			hex.InternalIndex = 1;
 			// Dy1 is assigned after SetInvariantValues, with a value different from the Dy1
@@ -181,7 +181,7 @@ namespace GalsaVan
 			hex.Gmax = 4.722222222222222; // Gmax
 			// This is the same one-time A1 division as for HH-04, reusing the hotrecord and leng
 			// locals.
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -252,7 +252,7 @@ namespace GalsaVan
 			hex = CreateHotExchanger();
       // Three records, one per channel type (Hot21, Hot35, Hot49). Each is adjusted separately
       // below, and each needs its own SetDefaultDeltaEqual call first.
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.630,		//A
 				0.430,	
 				2.2000, 
@@ -265,7 +265,7 @@ namespace GalsaVan
 				0.3500,	
 				687.070,	// X
 				-0.1720); // N
-      hex.AddHotRecord (TalveNex.Channel.Hot35, 
+      hex.AddHotRecord (TalveNex.Channel.TM, 
 				0.682,		//A
 				0.430,	
 				1.5000, 
@@ -278,7 +278,7 @@ namespace GalsaVan
 				0.158000,	
 				660.700,	// X
 				-0.2320); // N
-      hex.AddHotRecord (TalveNex.Channel.Hot49, 
+      hex.AddHotRecord (TalveNex.Channel.TK, 
 				0.6550,		//A
 				0.4300,	
 				0.4000, 
@@ -294,9 +294,9 @@ namespace GalsaVan
 			//
 			// Set frame set
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot35);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot49);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TM);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 			hex.SetInvariantValues ("HH-07", 
 				0.050,	// Dy2
 				0.0730); // Dy1
@@ -307,13 +307,13 @@ namespace GalsaVan
 			hex.Gmax = 17.5; // Gmax
 			// This block repeats the A1 division once for each record. Dropping one leaves that
 			// channel's A1 unscaled, and copying one scales it twice.
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot35);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TM);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot49);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TK);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -383,7 +383,7 @@ namespace GalsaVan
 
 			// Create Record For Channel Height 0,049 'HH-14'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.6600,		//A
 				0.4300,	
 				3.7000, 
@@ -396,7 +396,7 @@ namespace GalsaVan
 				0.3200,	
 				770.00000,	// X
 				-0.0380);	// N
-      hex.AddHotRecord (TalveNex.Channel.Hot35, 
+      hex.AddHotRecord (TalveNex.Channel.TM, 
 				0.7250,		//A
 				0.430,	
 				1.1000, 
@@ -409,7 +409,7 @@ namespace GalsaVan
 				0.1250,	
 				1000.00000,	// X
 				-0.2080);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot49, 
+      hex.AddHotRecord (TalveNex.Channel.TK, 
 				0.6660,		//A
 				0.4300,	
 				0.3600, 
@@ -425,9 +425,9 @@ namespace GalsaVan
 			//
 			// Set frame set
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot35);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot49);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TM);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 			hex.SetInvariantValues ("HH-14", 
 				0.050,	// Dy2
 				0.1500); // Dy1
@@ -435,13 +435,13 @@ namespace GalsaVan
 			hex.InternalIndex = 3;
 			hex.Dy1 = 0.061;
 			hex.Gmax = 17.5; // Gmax
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot35);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TM);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot49);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TK);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -508,7 +508,7 @@ namespace GalsaVan
 
 			// Create Record For Channel Height 0,073 'HH-20'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.7250,		//A
 				0.4300,	
 				4.0000, 
@@ -527,12 +527,12 @@ namespace GalsaVan
 			hex.SetInvariantValues ("HH-20", 
 				0.050,	// Dy2
 				0.2100); // Dy1
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
 			hex.MaxChannels = 110;
 			hex.InternalIndex = 4;
 			hex.Dy1 = 0.061;
 			hex.Gmax = 17.5; // Gmax
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -604,7 +604,7 @@ namespace GalsaVan
 
 			// Create Record For Channel Height 0,013 'HH-21'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.6750,		//A
 				0.4300,	
 				3.3000, 
@@ -617,7 +617,7 @@ namespace GalsaVan
 				0.2800,	
 				1584.8900,	// X
 				-0.1360);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot35, 
+      hex.AddHotRecord (TalveNex.Channel.TM, 
 				0.7060,		//A
 				0.4300,	
 				0.9500, 
@@ -630,7 +630,7 @@ namespace GalsaVan
 				0.1450,	
 				602.560000,		// X
 				-0.1470);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot49, 
+      hex.AddHotRecord (TalveNex.Channel.TK, 
 				0.7140,		//A
 				0.4300,	
 				0.2800, 
@@ -646,9 +646,9 @@ namespace GalsaVan
 			//
 			// Set frame set
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot35);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot49);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TM);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 			hex.SetInvariantValues ("HH-21", 
 				0.100,	// Dy2
 				0.240); // Dy1
@@ -657,13 +657,13 @@ namespace GalsaVan
 			hex.InternalIndex = 5;
 			hex.Dy1 = 0.1;
 			hex.Gmax = 47.22222222222222; // Gmax
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot35);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TM);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot49);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TK);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -742,7 +742,7 @@ namespace GalsaVan
 
 			// Create Record For Channel Height 0,035 'HH-22'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.7190,		//A
 				0.4300,	
 				3.6000, 
@@ -755,7 +755,7 @@ namespace GalsaVan
 				0.2000000,	
 				1122.020000,	// X
 				-0.1410);	// N
-      hex.AddHotRecord (TalveNex.Channel.Hot35, 
+      hex.AddHotRecord (TalveNex.Channel.TM, 
 				0.7090,		//A
 				0.4300,	
 				1.1500, 
@@ -768,7 +768,7 @@ namespace GalsaVan
 				0.180000,	
 				295.120000,	// X
 				-0.097);	// N
-      hex.AddHotRecord (TalveNex.Channel.Hot49, 
+      hex.AddHotRecord (TalveNex.Channel.TK, 
 				0.718000,	//A
 				0.4300,	
 				0.5200, 
@@ -784,9 +784,9 @@ namespace GalsaVan
 			//
 			// Set frame set
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot35);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot49);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TM);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 			hex.SetInvariantValues ("HH-22", 
 				0.100,	// Dy2
 				0.260); // Dy1
@@ -796,13 +796,13 @@ namespace GalsaVan
 			hex.InternalIndex = 6;
 			hex.Dy1 = 0.1;
 			hex.Gmax = 47.22222222222222; // Gmax
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot35);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TM);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot49);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TK);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -878,7 +878,7 @@ namespace GalsaVan
 
 			// Create Record For Channel Height 0,035 'HH-47'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.7520,		//A
 				0.4300,	
 				3.4000, 
@@ -891,7 +891,7 @@ namespace GalsaVan
 				0.1600,	
 				3630.780000,	// X
 				-0.1600);	// N
-      hex.AddHotRecord (TalveNex.Channel.Hot35, 
+      hex.AddHotRecord (TalveNex.Channel.TM, 
 				0.7430,		//A
 				0.4300,	
 				1.10, 
@@ -904,7 +904,7 @@ namespace GalsaVan
 				0.12,	
 				1445.4400,	// X
 				-0.16);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot49, 
+      hex.AddHotRecord (TalveNex.Channel.TK, 
 				0.7100,		// A
 				0.4300,	
 				0.2200, 
@@ -920,9 +920,9 @@ namespace GalsaVan
 			//
 			// Set frame set
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot35);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot49);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TM);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 			hex.SetInvariantValues ("HH-47", 
 				0.1,		// Dy2
 				0.5000);	// Dy1
@@ -930,13 +930,13 @@ namespace GalsaVan
 			hex.InternalIndex = 7;
 			hex.Dy1 = 0.1;
 			hex.Gmax = 47.22222222222222; // Gmax
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot35);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TM);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot49);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TK);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -1012,7 +1012,7 @@ namespace GalsaVan
 
 			// Create Record For Channel Height 0,042 'HH-41'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.722000,		//A
 				0.4300,	
 				3.10000, 
@@ -1025,7 +1025,7 @@ namespace GalsaVan
 				0.19000,	
 				1737.800000,	// X
 				-0.15500);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot35, 
+      hex.AddHotRecord (TalveNex.Channel.TM, 
 				0.719000,		//A
 				0.4300,	
 				0.980000, 
@@ -1038,7 +1038,7 @@ namespace GalsaVan
 				0.1250,	
 				1122.00,		// X
 				-0.184);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot49, 
+      hex.AddHotRecord (TalveNex.Channel.TK, 
 				0.7120000,	//A
 				0.4300,	
 				0.33000, 
@@ -1054,9 +1054,9 @@ namespace GalsaVan
 			//
 			// Set frame set
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot35);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot49);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TM);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 			hex.SetInvariantValues ("HH-41", 
 				0.15,		// Dy2
 				0.45);	// Dy1
@@ -1065,13 +1065,13 @@ namespace GalsaVan
 			hex.InternalIndex = 8;
 			hex.Dy1 = 0.150;
 			hex.Gmax = 105.55555555555556; // Gmax
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot35);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TM);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot49);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TK);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -1161,7 +1161,7 @@ namespace GalsaVan
 
 			// Create Record For Channel Height 0,051 'HH-42'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.7520,		//A
 				0.4300,	
 				3.5000, 
@@ -1174,7 +1174,7 @@ namespace GalsaVan
 				0.1300,	
 				1202.260000,	// X
 				-0.1110);	// N
-      hex.AddHotRecord (TalveNex.Channel.Hot35, 
+      hex.AddHotRecord (TalveNex.Channel.TM, 
 				0.6850,		//A
 				0.4300,	
 				1.0700, 
@@ -1187,7 +1187,7 @@ namespace GalsaVan
 				0.1380,	
 				426.580000,	// X
 				-0.1090);	// N
-      hex.AddHotRecord (TalveNex.Channel.Hot49, 
+      hex.AddHotRecord (TalveNex.Channel.TK, 
 				0.6880000,	//A
 				0.4300,	
 				0.41000, 
@@ -1203,9 +1203,9 @@ namespace GalsaVan
 			//
 			// Set frame set
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot35);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot49);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TM);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 			hex.SetInvariantValues ("HH-42", 
 				0.150,	// Dy2
 				0.460); // Dy1
@@ -1213,13 +1213,13 @@ namespace GalsaVan
 			hex.InternalIndex = 9;
 			hex.Dy1 = 0.15;
 			hex.Gmax = 105.55555555555556; // Gmax
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot35);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TM);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot49);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TK);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -1308,7 +1308,7 @@ namespace GalsaVan
 
 			// Create Record For Channel Height 0,056 'HH-62'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.6880,		//A
 				0.4300,	
 				3.6000, 
@@ -1321,7 +1321,7 @@ namespace GalsaVan
 				0.2600,	
 				3162.28000,	// X
 				-0.151);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot35, 
+      hex.AddHotRecord (TalveNex.Channel.TM, 
 				0.759,		//A
 				0.43,	
 				1.00, 
@@ -1334,7 +1334,7 @@ namespace GalsaVan
 				0.10,	
 				1348.9600,	// X
 				-0.162);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot49, 
+      hex.AddHotRecord (TalveNex.Channel.TK, 
 				0.7340000,	//A
 				0.4300,	
 				0.2700, 
@@ -1350,9 +1350,9 @@ namespace GalsaVan
 			//
 			// Set frame set
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot35);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot49);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TM);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 			hex.SetInvariantValues ("HH-62", 
 				0.150,	// Dy2
 				0.680); // Dy1
@@ -1362,13 +1362,13 @@ namespace GalsaVan
 			hex.InternalIndex = c_nMinChannel;
 			hex.Dy1 = 0.15;
 			hex.Gmax = 105.55555555555556; // Gmax
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot35);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TM);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot49);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TK);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -1457,7 +1457,7 @@ namespace GalsaVan
 
 			// Create Record For Channel Height 0,061 'HH-43'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.6950,		//A
 				0.43,	
 				2.2, 
@@ -1470,7 +1470,7 @@ namespace GalsaVan
 				0.27,	
 				707.95,		// X
 				-0.06);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot35, 
+      hex.AddHotRecord (TalveNex.Channel.TM, 
 				0.6920,		//A
 				0.4300,	
 				0.7000, 
@@ -1483,7 +1483,7 @@ namespace GalsaVan
 				0.1800,	
 				741.31,		// X
 				-0.182);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot49, 
+      hex.AddHotRecord (TalveNex.Channel.TK, 
 				0.7200000,	//A
 				0.4300,	
 				0.320, 
@@ -1499,9 +1499,9 @@ namespace GalsaVan
 			//
 			// Set frame set
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot35);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot49);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TM);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 			hex.SetInvariantValues ("HH-43", 
 				0.2000,	// Dy2
 				0.46); // Dy1
@@ -1510,13 +1510,13 @@ namespace GalsaVan
 			hex.InternalIndex = 11; // Custom number
 			hex.Dy1 = 0.212;
 			hex.Gmax = 211.11111111111111; // Gmax
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot35);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TM);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot49);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TK);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//
@@ -1683,7 +1683,7 @@ namespace GalsaVan
 
 			// Create Record For Channel Height 0,068 'HH-65'
 			hex = CreateHotExchanger();
-      hex.AddHotRecord (TalveNex.Channel.Hot21, 
+      hex.AddHotRecord (TalveNex.Channel.TL, 
 				0.7530,		//A
 				0.43,	
 				2.80, 
@@ -1696,7 +1696,7 @@ namespace GalsaVan
 				0.16,	
 				1990.67,	// X
 				-0.126);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot35, 
+      hex.AddHotRecord (TalveNex.Channel.TM, 
 				0.7140,		//A
 				0.4300,	
 				0.95, 
@@ -1709,7 +1709,7 @@ namespace GalsaVan
 				0.15,	
 				794.33,		// X
 				-0.126);		// N
-      hex.AddHotRecord (TalveNex.Channel.Hot49, 
+      hex.AddHotRecord (TalveNex.Channel.TK, 
 				0.7250000,	//A
 				0.4300,	
 				0.33, 
@@ -1725,9 +1725,9 @@ namespace GalsaVan
 			//
 			// Set frame set
 			//
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot21);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot35);
-			hex.SetDefaultDeltaEqual (TalveNex.Channel.Hot49);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TM);
+			hex.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 			hex.SetInvariantValues ("HH-65", 
 				0.2000,	// Dy2
 				0.68); // Dy1
@@ -1737,13 +1737,13 @@ namespace GalsaVan
 			hex.InternalIndex = 12; // Custom number
 			hex.Dy1 = 0.212;
 			hex.Gmax = 211.11111111111111; // Gmax
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot21);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TL);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot35);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TM);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
-			hotrecord = hex.GetRecord (TalveNex.Channel.Hot49);// To Fix A1
+			hotrecord = hex.GetRecord (TalveNex.Channel.TK);// To Fix A1
 			leng = hotrecord.L / hotrecord.DeltaEqual;
 			hotrecord.A1 /= leng;
 			//

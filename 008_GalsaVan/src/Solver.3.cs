@@ -16,7 +16,7 @@ namespace GalsaVan
 
             // Only the TubeToTube channel type is recorded for this size, and both flow terms are
             // passed by name.
-            he.AddHotRecord(Channel.TubeToTube, 0.663, 0.33, 0.0017, 0.062, 0.278, 0.34, 7.2, flow_z1: -0.0735, flow_z2: 0);
+            he.AddHotRecord(Channel.TL, 0.663, 0.33, 0.0017, 0.062, 0.278, 0.34, 7.2, B1: -0.0735, DeltaEqual: 0);
 
             // Four steps are used here, so every per-step array in this model is written for
             // indices 0 to 3 only.
@@ -42,7 +42,7 @@ namespace GalsaVan
             he.TP = tp;
             // The last argument is written as millimetres over 1000, so 24 mm gives 0.024.
             he.SetInvariantValues(names.SL_23, 0.020, 24.0 / 1000);
-            he.SetDefaultDeltaEqual(Channel.TubeToTube);
+            he.SetDefaultDeltaEqual(Channel.TL);
             // Single-channel-type models set this to 0, while the three-type models further down
             // derive it from the step count.
             he.MaxChannels = 0;
@@ -99,7 +99,7 @@ namespace GalsaVan
             // through the old reference would overwrite that listed model.
             he = CreateHotExchanger();
 
-            he.AddHotRecord(Channel.TubeToTube, 0.663, 0.33, 0.0017, 0.065, 0.25, 0.295, 1.8);
+            he.AddHotRecord(Channel.TL, 0.663, 0.33, 0.0017, 0.065, 0.25, 0.295, 1.8);
 
             // Prices and volumes below are written for indices 0 to 9, so this model relies on
             // c_nMinChannel giving at least ten steps. If that constant changes, the step count
@@ -137,7 +137,7 @@ namespace GalsaVan
             // Millimetres over 1000: 33 mm gives 0.033.
             he.SetInvariantValues(names.SL_32, 0.025,
                 33.0 / 1000);
-            he.SetDefaultDeltaEqual(Channel.TubeToTube);
+            he.SetDefaultDeltaEqual(Channel.TL);
             // Left at 0, like the other models that record only TubeToTube.
             he.MaxChannels = 0;
 
@@ -217,7 +217,7 @@ namespace GalsaVan
             // A fresh exchanger, so the model added just above stays unchanged in m_list.
             he = CreateHotExchanger();
 
-            he.AddHotRecord(Channel.TubeToTube, 0.663, 0.33, 0.0017, 0.068, 0.242, 0.21, 0.954);
+            he.AddHotRecord(Channel.TL, 0.663, 0.33, 0.0017, 0.068, 0.242, 0.21, 0.954);
 
             // Indices 0 to 9 are written below, so this relies on c_nMinChannel giving at least
             // ten steps, the same as the previous model.
@@ -254,7 +254,7 @@ namespace GalsaVan
             // Millimetres over 1000: 36 mm gives 0.036.
             he.SetInvariantValues(names.SL_34, 0.025,
                 36.0 / 1000);
-            he.SetDefaultDeltaEqual(Channel.TubeToTube);
+            he.SetDefaultDeltaEqual(Channel.TL);
             // Left at 0, like the other models that record only TubeToTube.
             he.MaxChannels = 0;
 
@@ -326,68 +326,68 @@ namespace GalsaVan
 
             // Three channel types are recorded for this size, and each one gets its own default
             // delta below.
-            he.AddHotRecord(Channel.TubeToTube, 0.663, 0.33, 0.0018, 0.085, 0.446, 0.31, 2.94);
-            he.AddHotRecord(Channel.InsideCloseTube, 0.663, 0.33, 0.0024, 0.065, 0.446, 0.165, 0.5);
-            he.AddHotRecord(Channel.InterTube, 0.663, 0.33, 0.0024, 0.065, 0.446, 0.1, 0.105);
+            he.AddHotRecord(Channel.TL, 0.663, 0.33, 0.0018, 0.085, 0.446, 0.31, 2.94);
+            he.AddHotRecord(Channel.TM, 0.663, 0.33, 0.0024, 0.065, 0.446, 0.165, 0.5);
+            he.AddHotRecord(Channel.TK, 0.663, 0.33, 0.0024, 0.065, 0.446, 0.1, 0.105);
 
             // One default is set per recorded channel type, so adding a record means adding its
             // matching call here.
-            he.SetDefaultDeltaEqual(Channel.TubeToTube);
-            he.SetDefaultDeltaEqual(Channel.InsideCloseTube);
-            he.SetDefaultDeltaEqual(Channel.InterTube);
+            he.SetDefaultDeltaEqual(Channel.TL);
+            he.SetDefaultDeltaEqual(Channel.TM);
+            he.SetDefaultDeltaEqual(Channel.TK);
 
             // Fifteen steps: every per-step table in this model must fill indices 0 to 14.
             tp = CreateTinkeredProperty(15);
 
             // Models with several channel types price each type separately by step. Models with
             // one type use the overload without a channel.
-            tp.SetPrice(0, Channel.InterTube, 302.43396f);
-            tp.SetPrice(1, Channel.InterTube, 405.448f);
-            tp.SetPrice(2, Channel.InterTube, 508.34396f);
-            tp.SetPrice(3, Channel.InterTube, 611.24f);
-            tp.SetPrice(4, Channel.InterTube, 714.25397f);
-            tp.SetPrice(5, Channel.InterTube, 817.14996f);
-            tp.SetPrice(6, Channel.InterTube, 920.04596f);
-            tp.SetPrice(7, Channel.InterTube, 1023.05994f);
-            tp.SetPrice(8, Channel.InterTube, 1125.9559f);
-            tp.SetPrice(9, Channel.InterTube, 1228.8519f);
-            tp.SetPrice(10, Channel.InterTube, 1331.8658f);
-            tp.SetPrice(11, Channel.InterTube, 1434.762f);
-            tp.SetPrice(12, Channel.InterTube, 1537.658f);
-            tp.SetPrice(13, Channel.InterTube, 1640.554f);
-            tp.SetPrice(14, Channel.InterTube, 1743.5679f);
+            tp.SetPrice(0, Channel.TK, 302.43396f);
+            tp.SetPrice(1, Channel.TK, 405.448f);
+            tp.SetPrice(2, Channel.TK, 508.34396f);
+            tp.SetPrice(3, Channel.TK, 611.24f);
+            tp.SetPrice(4, Channel.TK, 714.25397f);
+            tp.SetPrice(5, Channel.TK, 817.14996f);
+            tp.SetPrice(6, Channel.TK, 920.04596f);
+            tp.SetPrice(7, Channel.TK, 1023.05994f);
+            tp.SetPrice(8, Channel.TK, 1125.9559f);
+            tp.SetPrice(9, Channel.TK, 1228.8519f);
+            tp.SetPrice(10, Channel.TK, 1331.8658f);
+            tp.SetPrice(11, Channel.TK, 1434.762f);
+            tp.SetPrice(12, Channel.TK, 1537.658f);
+            tp.SetPrice(13, Channel.TK, 1640.554f);
+            tp.SetPrice(14, Channel.TK, 1743.5679f);
 
-            tp.SetPrice(0, Channel.TubeToTube, 271.636f);
-            tp.SetPrice(1, Channel.TubeToTube, 372.76196f);
-            tp.SetPrice(2, Channel.TubeToTube, 473.77f);
-            tp.SetPrice(3, Channel.TubeToTube, 574.77795f);
-            tp.SetPrice(4, Channel.TubeToTube, 699.032f);
-            tp.SetPrice(5, Channel.TubeToTube, 800.04f);
-            tp.SetPrice(6, Channel.TubeToTube, 901.16595f);
-            tp.SetPrice(7, Channel.TubeToTube, 1002.17395f);
-            tp.SetPrice(8, Channel.TubeToTube, 1103.182f);
-            tp.SetPrice(9, Channel.TubeToTube, 1204.19f);
-            tp.SetPrice(10, Channel.TubeToTube, 1305.3159f);
-            tp.SetPrice(11, Channel.TubeToTube, 1406.324f);
-            tp.SetPrice(12, Channel.TubeToTube, 1507.6859f);
-            tp.SetPrice(13, Channel.TubeToTube, 1608.34f);
-            tp.SetPrice(14, Channel.TubeToTube, 1709.4658f);
+            tp.SetPrice(0, Channel.TL, 271.636f);
+            tp.SetPrice(1, Channel.TL, 372.76196f);
+            tp.SetPrice(2, Channel.TL, 473.77f);
+            tp.SetPrice(3, Channel.TL, 574.77795f);
+            tp.SetPrice(4, Channel.TL, 699.032f);
+            tp.SetPrice(5, Channel.TL, 800.04f);
+            tp.SetPrice(6, Channel.TL, 901.16595f);
+            tp.SetPrice(7, Channel.TL, 1002.17395f);
+            tp.SetPrice(8, Channel.TL, 1103.182f);
+            tp.SetPrice(9, Channel.TL, 1204.19f);
+            tp.SetPrice(10, Channel.TL, 1305.3159f);
+            tp.SetPrice(11, Channel.TL, 1406.324f);
+            tp.SetPrice(12, Channel.TL, 1507.6859f);
+            tp.SetPrice(13, Channel.TL, 1608.34f);
+            tp.SetPrice(14, Channel.TL, 1709.4658f);
 
-            tp.SetPrice(0, Channel.InsideCloseTube, 297.36f);
-            tp.SetPrice(1, Channel.InsideCloseTube, 400.37396f);
-            tp.SetPrice(2, Channel.InsideCloseTube, 503.27f);
-            tp.SetPrice(3, Channel.InsideCloseTube, 606.166f);
-            tp.SetPrice(4, Channel.InsideCloseTube, 709.18f);
-            tp.SetPrice(5, Channel.InsideCloseTube, 812.076f);
-            tp.SetPrice(6, Channel.InsideCloseTube, 914.972f);
-            tp.SetPrice(7, Channel.InsideCloseTube, 1017.98596f);
-            tp.SetPrice(8, Channel.InsideCloseTube, 1120.882f);
-            tp.SetPrice(9, Channel.InsideCloseTube, 1223.778f);
-            tp.SetPrice(10, Channel.InsideCloseTube, 1326.792f);
-            tp.SetPrice(11, Channel.InsideCloseTube, 1429.6879f);
-            tp.SetPrice(12, Channel.InsideCloseTube, 1532.584f);
-            tp.SetPrice(13, Channel.InsideCloseTube, 1635.5979f);
-            tp.SetPrice(14, Channel.InsideCloseTube, 1738.494f);
+            tp.SetPrice(0, Channel.TM, 297.36f);
+            tp.SetPrice(1, Channel.TM, 400.37396f);
+            tp.SetPrice(2, Channel.TM, 503.27f);
+            tp.SetPrice(3, Channel.TM, 606.166f);
+            tp.SetPrice(4, Channel.TM, 709.18f);
+            tp.SetPrice(5, Channel.TM, 812.076f);
+            tp.SetPrice(6, Channel.TM, 914.972f);
+            tp.SetPrice(7, Channel.TM, 1017.98596f);
+            tp.SetPrice(8, Channel.TM, 1120.882f);
+            tp.SetPrice(9, Channel.TM, 1223.778f);
+            tp.SetPrice(10, Channel.TM, 1326.792f);
+            tp.SetPrice(11, Channel.TM, 1429.6879f);
+            tp.SetPrice(12, Channel.TM, 1532.584f);
+            tp.SetPrice(13, Channel.TM, 1635.5979f);
+            tp.SetPrice(14, Channel.TM, 1738.494f);
 
             tp.SetChannelVolume(0, 0.0007);
             tp.SetChannelVolume(1, 0.0014);
@@ -504,80 +504,80 @@ namespace GalsaVan
             // A fresh exchanger, so the model added just above stays unchanged in m_list.
             he = CreateHotExchanger();
 
-            // Only flow_z1 is passed by name; flow_z2 is left to its default.
-            he.AddHotRecord(Channel.TubeToTube, 0.663, 0.33, 0.0024, 0.085, 0.446, 0.285, 1.8, flow_z1: -0.0436);
-            he.AddHotRecord(Channel.InsideCloseTube, 0.663, 0.33, 0.0024, 0.085, 0.446, 0.178, 0.282);
-            he.AddHotRecord(Channel.InterTube, 0.663, 0.33, 0.0024, 0.085, 0.446, 0.13, 0.14, flow_z1: -0.024);
+            // Only B1 is passed by name; DeltaEqual is left to its default.
+            he.AddHotRecord(Channel.TL, 0.663, 0.33, 0.0024, 0.085, 0.446, 0.285, 1.8, B1: -0.0436);
+            he.AddHotRecord(Channel.TM, 0.663, 0.33, 0.0024, 0.085, 0.446, 0.178, 0.282);
+            he.AddHotRecord(Channel.TK, 0.663, 0.33, 0.0024, 0.085, 0.446, 0.13, 0.14, B1: -0.024);
 
-            he.SetDefaultDeltaEqual(Channel.TubeToTube);
-            he.SetDefaultDeltaEqual(Channel.InsideCloseTube);
-            he.SetDefaultDeltaEqual(Channel.InterTube);
+            he.SetDefaultDeltaEqual(Channel.TL);
+            he.SetDefaultDeltaEqual(Channel.TM);
+            he.SetDefaultDeltaEqual(Channel.TK);
 
             // Twenty steps: every per-step table in this model must fill indices 0 to 19.
             tp = CreateTinkeredProperty(20);
 
-            tp.SetPrice(0, Channel.InterTube, 944.70795f);
-            tp.SetPrice(1, Channel.InterTube, 1202.302f);
-            tp.SetPrice(2, Channel.InterTube, 1460.014f);
-            tp.SetPrice(3, Channel.InterTube, 1717.6079f);
-            tp.SetPrice(4, Channel.InterTube, 1975.2019f);
-            tp.SetPrice(5, Channel.InterTube, 2232.796f);
-            tp.SetPrice(6, Channel.InterTube, 2490.508f);
-            tp.SetPrice(7, Channel.InterTube, 2748.1018f);
-            tp.SetPrice(8, Channel.InterTube, 3005.6958f);
-            tp.SetPrice(9, Channel.InterTube, 3263.2898f);
-            tp.SetPrice(10, Channel.InterTube, 3521.0017f);
-            tp.SetPrice(11, Channel.InterTube, 3778.5957f);
-            tp.SetPrice(12, Channel.InterTube, 4036.19f);
-            tp.SetPrice(13, Channel.InterTube, 4293.7837f);
-            tp.SetPrice(14, Channel.InterTube, 4551.4956f);
-            tp.SetPrice(15, Channel.InterTube, 4809.09f);
-            tp.SetPrice(16, Channel.InterTube, 5066.6836f);
-            tp.SetPrice(17, Channel.InterTube, 5324.278f);
-            tp.SetPrice(18, Channel.InterTube, 5581.9897f);
-            tp.SetPrice(19, Channel.InterTube, 5839.5835f);
+            tp.SetPrice(0, Channel.TK, 944.70795f);
+            tp.SetPrice(1, Channel.TK, 1202.302f);
+            tp.SetPrice(2, Channel.TK, 1460.014f);
+            tp.SetPrice(3, Channel.TK, 1717.6079f);
+            tp.SetPrice(4, Channel.TK, 1975.2019f);
+            tp.SetPrice(5, Channel.TK, 2232.796f);
+            tp.SetPrice(6, Channel.TK, 2490.508f);
+            tp.SetPrice(7, Channel.TK, 2748.1018f);
+            tp.SetPrice(8, Channel.TK, 3005.6958f);
+            tp.SetPrice(9, Channel.TK, 3263.2898f);
+            tp.SetPrice(10, Channel.TK, 3521.0017f);
+            tp.SetPrice(11, Channel.TK, 3778.5957f);
+            tp.SetPrice(12, Channel.TK, 4036.19f);
+            tp.SetPrice(13, Channel.TK, 4293.7837f);
+            tp.SetPrice(14, Channel.TK, 4551.4956f);
+            tp.SetPrice(15, Channel.TK, 4809.09f);
+            tp.SetPrice(16, Channel.TK, 5066.6836f);
+            tp.SetPrice(17, Channel.TK, 5324.278f);
+            tp.SetPrice(18, Channel.TK, 5581.9897f);
+            tp.SetPrice(19, Channel.TK, 5839.5835f);
 
-            tp.SetPrice(0, Channel.TubeToTube, 954.266f);
-            tp.SetPrice(1, Channel.TubeToTube, 1211.9779f);
-            tp.SetPrice(2, Channel.TubeToTube, 1469.572f);
-            tp.SetPrice(3, Channel.TubeToTube, 1727.1659f);
-            tp.SetPrice(4, Channel.TubeToTube, 1984.7599f);
-            tp.SetPrice(5, Channel.TubeToTube, 2242.472f);
-            tp.SetPrice(6, Channel.TubeToTube, 2500.066f);
-            tp.SetPrice(7, Channel.TubeToTube, 2757.66f);
-            tp.SetPrice(8, Channel.TubeToTube, 3015.254f);
-            tp.SetPrice(9, Channel.TubeToTube, 3272.9658f);
-            tp.SetPrice(10, Channel.TubeToTube, 3530.5598f);
-            tp.SetPrice(11, Channel.TubeToTube, 3788.1538f);
-            tp.SetPrice(12, Channel.TubeToTube, 4045.748f);
-            tp.SetPrice(13, Channel.TubeToTube, 4303.46f);
-            tp.SetPrice(14, Channel.TubeToTube, 4561.0537f);
-            tp.SetPrice(15, Channel.TubeToTube, 4818.648f);
-            tp.SetPrice(16, Channel.TubeToTube, 5076.2417f);
-            tp.SetPrice(17, Channel.TubeToTube, 5333.9536f);
-            tp.SetPrice(18, Channel.TubeToTube, 5591.548f);
-            tp.SetPrice(19, Channel.TubeToTube, 5849.1416f);
+            tp.SetPrice(0, Channel.TL, 954.266f);
+            tp.SetPrice(1, Channel.TL, 1211.9779f);
+            tp.SetPrice(2, Channel.TL, 1469.572f);
+            tp.SetPrice(3, Channel.TL, 1727.1659f);
+            tp.SetPrice(4, Channel.TL, 1984.7599f);
+            tp.SetPrice(5, Channel.TL, 2242.472f);
+            tp.SetPrice(6, Channel.TL, 2500.066f);
+            tp.SetPrice(7, Channel.TL, 2757.66f);
+            tp.SetPrice(8, Channel.TL, 3015.254f);
+            tp.SetPrice(9, Channel.TL, 3272.9658f);
+            tp.SetPrice(10, Channel.TL, 3530.5598f);
+            tp.SetPrice(11, Channel.TL, 3788.1538f);
+            tp.SetPrice(12, Channel.TL, 4045.748f);
+            tp.SetPrice(13, Channel.TL, 4303.46f);
+            tp.SetPrice(14, Channel.TL, 4561.0537f);
+            tp.SetPrice(15, Channel.TL, 4818.648f);
+            tp.SetPrice(16, Channel.TL, 5076.2417f);
+            tp.SetPrice(17, Channel.TL, 5333.9536f);
+            tp.SetPrice(18, Channel.TL, 5591.548f);
+            tp.SetPrice(19, Channel.TL, 5849.1416f);
 
-            tp.SetPrice(0, Channel.InsideCloseTube, 944.70795f);
-            tp.SetPrice(1, Channel.InsideCloseTube, 1202.302f);
-            tp.SetPrice(2, Channel.InsideCloseTube, 1460.014f);
-            tp.SetPrice(3, Channel.InsideCloseTube, 1717.6079f);
-            tp.SetPrice(4, Channel.InsideCloseTube, 1975.2019f);
-            tp.SetPrice(5, Channel.InsideCloseTube, 2232.796f);
-            tp.SetPrice(6, Channel.InsideCloseTube, 2490.508f);
-            tp.SetPrice(7, Channel.InsideCloseTube, 2748.1018f);
-            tp.SetPrice(8, Channel.InsideCloseTube, 3005.6958f);
-            tp.SetPrice(9, Channel.InsideCloseTube, 3263.2898f);
-            tp.SetPrice(10, Channel.InsideCloseTube, 3521.0017f);
-            tp.SetPrice(11, Channel.InsideCloseTube, 3778.5957f);
-            tp.SetPrice(12, Channel.InsideCloseTube, 4036.19f);
-            tp.SetPrice(13, Channel.InsideCloseTube, 4293.7837f);
-            tp.SetPrice(14, Channel.InsideCloseTube, 4551.4956f);
-            tp.SetPrice(15, Channel.InsideCloseTube, 4809.09f);
-            tp.SetPrice(16, Channel.InsideCloseTube, 5066.6836f);
-            tp.SetPrice(17, Channel.InsideCloseTube, 5324.278f);
-            tp.SetPrice(18, Channel.InsideCloseTube, 5581.9897f);
-            tp.SetPrice(19, Channel.InsideCloseTube, 5839.5835f);
+            tp.SetPrice(0, Channel.TM, 944.70795f);
+            tp.SetPrice(1, Channel.TM, 1202.302f);
+            tp.SetPrice(2, Channel.TM, 1460.014f);
+            tp.SetPrice(3, Channel.TM, 1717.6079f);
+            tp.SetPrice(4, Channel.TM, 1975.2019f);
+            tp.SetPrice(5, Channel.TM, 2232.796f);
+            tp.SetPrice(6, Channel.TM, 2490.508f);
+            tp.SetPrice(7, Channel.TM, 2748.1018f);
+            tp.SetPrice(8, Channel.TM, 3005.6958f);
+            tp.SetPrice(9, Channel.TM, 3263.2898f);
+            tp.SetPrice(10, Channel.TM, 3521.0017f);
+            tp.SetPrice(11, Channel.TM, 3778.5957f);
+            tp.SetPrice(12, Channel.TM, 4036.19f);
+            tp.SetPrice(13, Channel.TM, 4293.7837f);
+            tp.SetPrice(14, Channel.TM, 4551.4956f);
+            tp.SetPrice(15, Channel.TM, 4809.09f);
+            tp.SetPrice(16, Channel.TM, 5066.6836f);
+            tp.SetPrice(17, Channel.TM, 5324.278f);
+            tp.SetPrice(18, Channel.TM, 5581.9897f);
+            tp.SetPrice(19, Channel.TM, 5839.5835f);
 
             tp.SetChannelVolume(0, 0.0009);
             tp.SetChannelVolume(1, 0.0019);
@@ -709,82 +709,82 @@ namespace GalsaVan
             // A fresh exchanger, so the model added just above stays unchanged in m_list.
             he = CreateHotExchanger();
 
-            // Each channel type has its own flow_z1 here, so changing one record does not change
+            // Each channel type has its own B1 here, so changing one record does not change
             // the others.
-            he.AddHotRecord(Channel.TubeToTube, 0.663, 0.33, 0.002, 0.24, 0.862, 0.32, 1.67, flow_z1: -0.0516);
-            he.AddHotRecord(Channel.InsideCloseTube, 0.663, 0.33, 0.002, 0.24, 0.862, 0.23, 1.40, flow_z1: -0.1322);
-            he.AddHotRecord(Channel.InterTube, 0.663, 0.33, 0.002, 0.24, 0.862, 0.157, 0.85, flow_z1: -0.168);
+            he.AddHotRecord(Channel.TL, 0.663, 0.33, 0.002, 0.24, 0.862, 0.32, 1.67, B1: -0.0516);
+            he.AddHotRecord(Channel.TM, 0.663, 0.33, 0.002, 0.24, 0.862, 0.23, 1.40, B1: -0.1322);
+            he.AddHotRecord(Channel.TK, 0.663, 0.33, 0.002, 0.24, 0.862, 0.157, 0.85, B1: -0.168);
 
-            he.SetDefaultDeltaEqual(Channel.TubeToTube);
-            he.SetDefaultDeltaEqual(Channel.InsideCloseTube);
-            he.SetDefaultDeltaEqual(Channel.InterTube);
+            he.SetDefaultDeltaEqual(Channel.TL);
+            he.SetDefaultDeltaEqual(Channel.TM);
+            he.SetDefaultDeltaEqual(Channel.TK);
 
             // Twenty steps: prices, volumes, frame lengths and weights must each cover indices 0
             // to 19.
             tp = CreateTinkeredProperty(20);
 
-            tp.SetPrice(0, Channel.InterTube, 3176.088f);
-            tp.SetPrice(1, Channel.InterTube, 3771.1616f);
-            tp.SetPrice(2, Channel.InterTube, 4366.354f);
-            tp.SetPrice(3, Channel.InterTube, 4961.4277f);
-            tp.SetPrice(4, Channel.InterTube, 5556.6196f);
-            tp.SetPrice(5, Channel.InterTube, 6151.8115f);
-            tp.SetPrice(6, Channel.InterTube, 6746.8857f);
-            tp.SetPrice(7, Channel.InterTube, 7342.0776f);
-            tp.SetPrice(8, Channel.InterTube, 7937.2695f);
-            tp.SetPrice(9, Channel.InterTube, 8532.344f);
-            tp.SetPrice(10, Channel.InterTube, 9127.536f);
-            tp.SetPrice(11, Channel.InterTube, 9722.609f);
-            tp.SetPrice(12, Channel.InterTube, 10317.802f);
-            tp.SetPrice(13, Channel.InterTube, 10912.993f);
-            tp.SetPrice(14, Channel.InterTube, 11508.067f);
-            tp.SetPrice(15, Channel.InterTube, 12103.26f);
-            tp.SetPrice(16, Channel.InterTube, 12698.333f);
-            tp.SetPrice(17, Channel.InterTube, 13293.525f);
-            tp.SetPrice(18, Channel.InterTube, 13888.717f);
-            tp.SetPrice(19, Channel.InterTube, 14483.792f);
+            tp.SetPrice(0, Channel.TK, 3176.088f);
+            tp.SetPrice(1, Channel.TK, 3771.1616f);
+            tp.SetPrice(2, Channel.TK, 4366.354f);
+            tp.SetPrice(3, Channel.TK, 4961.4277f);
+            tp.SetPrice(4, Channel.TK, 5556.6196f);
+            tp.SetPrice(5, Channel.TK, 6151.8115f);
+            tp.SetPrice(6, Channel.TK, 6746.8857f);
+            tp.SetPrice(7, Channel.TK, 7342.0776f);
+            tp.SetPrice(8, Channel.TK, 7937.2695f);
+            tp.SetPrice(9, Channel.TK, 8532.344f);
+            tp.SetPrice(10, Channel.TK, 9127.536f);
+            tp.SetPrice(11, Channel.TK, 9722.609f);
+            tp.SetPrice(12, Channel.TK, 10317.802f);
+            tp.SetPrice(13, Channel.TK, 10912.993f);
+            tp.SetPrice(14, Channel.TK, 11508.067f);
+            tp.SetPrice(15, Channel.TK, 12103.26f);
+            tp.SetPrice(16, Channel.TK, 12698.333f);
+            tp.SetPrice(17, Channel.TK, 13293.525f);
+            tp.SetPrice(18, Channel.TK, 13888.717f);
+            tp.SetPrice(19, Channel.TK, 14483.792f);
 
-            tp.SetPrice(0, Channel.TubeToTube, 3176.088f);
-            tp.SetPrice(1, Channel.TubeToTube, 3771.1616f);
-            tp.SetPrice(2, Channel.TubeToTube, 4366.354f);
-            tp.SetPrice(3, Channel.TubeToTube, 4961.4277f);
-            tp.SetPrice(4, Channel.TubeToTube, 5556.6196f);
-            tp.SetPrice(5, Channel.TubeToTube, 6151.8115f);
-            tp.SetPrice(6, Channel.TubeToTube, 6746.8857f);
-            tp.SetPrice(7, Channel.TubeToTube, 7342.0776f);
-            tp.SetPrice(8, Channel.TubeToTube, 7937.2695f);
-            tp.SetPrice(9, Channel.TubeToTube, 8532.344f);
-            tp.SetPrice(10, Channel.TubeToTube, 9127.536f);
-            tp.SetPrice(11, Channel.TubeToTube, 9722.609f);
-            tp.SetPrice(12, Channel.TubeToTube, 10317.802f);
-            tp.SetPrice(13, Channel.TubeToTube, 10912.993f);
-            tp.SetPrice(14, Channel.TubeToTube, 11508.067f);
-            tp.SetPrice(15, Channel.TubeToTube, 12103.26f);
-            tp.SetPrice(16, Channel.TubeToTube, 12698.333f);
-            tp.SetPrice(17, Channel.TubeToTube, 13293.525f);
-            tp.SetPrice(18, Channel.TubeToTube, 13888.717f);
-            tp.SetPrice(19, Channel.TubeToTube, 14483.792f);
+            tp.SetPrice(0, Channel.TL, 3176.088f);
+            tp.SetPrice(1, Channel.TL, 3771.1616f);
+            tp.SetPrice(2, Channel.TL, 4366.354f);
+            tp.SetPrice(3, Channel.TL, 4961.4277f);
+            tp.SetPrice(4, Channel.TL, 5556.6196f);
+            tp.SetPrice(5, Channel.TL, 6151.8115f);
+            tp.SetPrice(6, Channel.TL, 6746.8857f);
+            tp.SetPrice(7, Channel.TL, 7342.0776f);
+            tp.SetPrice(8, Channel.TL, 7937.2695f);
+            tp.SetPrice(9, Channel.TL, 8532.344f);
+            tp.SetPrice(10, Channel.TL, 9127.536f);
+            tp.SetPrice(11, Channel.TL, 9722.609f);
+            tp.SetPrice(12, Channel.TL, 10317.802f);
+            tp.SetPrice(13, Channel.TL, 10912.993f);
+            tp.SetPrice(14, Channel.TL, 11508.067f);
+            tp.SetPrice(15, Channel.TL, 12103.26f);
+            tp.SetPrice(16, Channel.TL, 12698.333f);
+            tp.SetPrice(17, Channel.TL, 13293.525f);
+            tp.SetPrice(18, Channel.TL, 13888.717f);
+            tp.SetPrice(19, Channel.TL, 14483.792f);
 
-            tp.SetPrice(0, Channel.InsideCloseTube, 3176.088f);
-            tp.SetPrice(1, Channel.InsideCloseTube, 3771.1616f);
-            tp.SetPrice(2, Channel.InsideCloseTube, 4366.354f);
-            tp.SetPrice(3, Channel.InsideCloseTube, 4961.4277f);
-            tp.SetPrice(4, Channel.InsideCloseTube, 5556.6196f);
-            tp.SetPrice(5, Channel.InsideCloseTube, 6151.8115f);
-            tp.SetPrice(6, Channel.InsideCloseTube, 6746.8857f);
-            tp.SetPrice(7, Channel.InsideCloseTube, 7342.0776f);
-            tp.SetPrice(8, Channel.InsideCloseTube, 7937.2695f);
-            tp.SetPrice(9, Channel.InsideCloseTube, 8532.344f);
-            tp.SetPrice(10, Channel.InsideCloseTube, 9127.536f);
-            tp.SetPrice(11, Channel.InsideCloseTube, 9722.609f);
-            tp.SetPrice(12, Channel.InsideCloseTube, 10317.802f);
-            tp.SetPrice(13, Channel.InsideCloseTube, 10912.993f);
-            tp.SetPrice(14, Channel.InsideCloseTube, 11508.067f);
-            tp.SetPrice(15, Channel.InsideCloseTube, 12103.26f);
-            tp.SetPrice(16, Channel.InsideCloseTube, 12698.333f);
-            tp.SetPrice(17, Channel.InsideCloseTube, 13293.525f);
-            tp.SetPrice(18, Channel.InsideCloseTube, 13888.717f);
-            tp.SetPrice(19, Channel.InsideCloseTube, 14483.792f);
+            tp.SetPrice(0, Channel.TM, 3176.088f);
+            tp.SetPrice(1, Channel.TM, 3771.1616f);
+            tp.SetPrice(2, Channel.TM, 4366.354f);
+            tp.SetPrice(3, Channel.TM, 4961.4277f);
+            tp.SetPrice(4, Channel.TM, 5556.6196f);
+            tp.SetPrice(5, Channel.TM, 6151.8115f);
+            tp.SetPrice(6, Channel.TM, 6746.8857f);
+            tp.SetPrice(7, Channel.TM, 7342.0776f);
+            tp.SetPrice(8, Channel.TM, 7937.2695f);
+            tp.SetPrice(9, Channel.TM, 8532.344f);
+            tp.SetPrice(10, Channel.TM, 9127.536f);
+            tp.SetPrice(11, Channel.TM, 9722.609f);
+            tp.SetPrice(12, Channel.TM, 10317.802f);
+            tp.SetPrice(13, Channel.TM, 10912.993f);
+            tp.SetPrice(14, Channel.TM, 11508.067f);
+            tp.SetPrice(15, Channel.TM, 12103.26f);
+            tp.SetPrice(16, Channel.TM, 12698.333f);
+            tp.SetPrice(17, Channel.TM, 13293.525f);
+            tp.SetPrice(18, Channel.TM, 13888.717f);
+            tp.SetPrice(19, Channel.TM, 14483.792f);
 
             tp.SetChannelVolume(0, 0.0042);
             tp.SetChannelVolume(1, 0.0088);

@@ -52,11 +52,11 @@ namespace GalsaVan
 			// The first model's records pass a ninth argument of 0.0 that most later models leave
 			// out. The coefficients are per channel type and go in the argument order AddHotRecord
 			// expects.
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.7573, 0.33, 0.00245, 0.446, 2.244, 0.2496, 5.8, -0.071, 0.0);
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.7389, 0.33, 0.00245, 0.446, 2.244, 0.179, 1.499,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.7573, 0.33, 0.00245, 0.446, 2.244, 0.2496, 5.8, -0.071, 0.0);
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.7389, 0.33, 0.00245, 0.446, 2.244, 0.179, 1.499,
 												 -0.071, 0.0);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.7577, 0.33, 0.00245, 0.446, 2.244, 0.089, 1.01,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.7577, 0.33, 0.00245, 0.446, 2.244, 0.089, 1.01,
 												-0.0985, 0.0);
 
 
@@ -64,11 +64,11 @@ namespace GalsaVan
 
 			// Each channel that had a record added gets the default equal delta. Only this model
 			// and the HH_86 model make these calls.
-			Exc.SetDefaultDeltaEqual (TalveNex.Channel.Waterside);
-			Exc.SetDefaultDeltaEqual (TalveNex.Channel.Oilside);
+			Exc.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			Exc.SetDefaultDeltaEqual (TalveNex.Channel.TM);
 
 
-			Exc.SetDefaultDeltaEqual (TalveNex.Channel.Third);
+			Exc.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 
 			// The second and third arguments match Dy1 (0.15) and what looks like the per-plate
 			// value in the name. Keep them consistent with the fields set below when editing.
@@ -335,13 +335,13 @@ namespace GalsaVan
 			Exc = CreateHotExchanger ();
 
 			// No SetDefaultDeltaEqual calls follow for this model.
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.588, 0.33, 0.00275, 0.698, 1.777, 0.83,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.588, 0.33, 0.00275, 0.698, 1.777, 0.83,
 												 24.02, -0.3414);
 
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.612, 0.33, 0.00275, 0.698, 1.777, 0.52,
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.612, 0.33, 0.00275, 0.698, 1.777, 0.52,
 												 11.39, -0.3342);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.6321, 0.33, 0.00275, 0.698, 1.777, 0.28,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.6321, 0.33, 0.00275, 0.698, 1.777, 0.28,
 												 5.794, -0.3409);
 
 
@@ -579,12 +579,12 @@ namespace GalsaVan
 			// 9, so c_nMinChannel must be at least 10.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.6632, 0.33, 0.00345, 0.78, 1.38, 0.39,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.6632, 0.33, 0.00345, 0.78, 1.38, 0.39,
 												 15.216, -0.3064);
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.6784, 0.33, 0.00345, 0.78, 1.38, 0.262,
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.6784, 0.33, 0.00345, 0.78, 1.38, 0.262,
 												 8.6, -0.3064);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.6842, 0.33, 0.00345, 0.78, 1.38, 0.158,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.6842, 0.33, 0.00345, 0.78, 1.38, 0.158,
 												3.21, -0.2831);
 
 
@@ -847,13 +847,13 @@ namespace GalsaVan
 			// HH_81, with its own coefficients, weights and prices.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.6529, 0.33, 0.00345, 0.78, 1.79, 0.457,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.6529, 0.33, 0.00345, 0.78, 1.79, 0.457,
 												24.89, -0.3243);
 
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.6598, 0.33, 0.00345, 0.78, 1.79, 0.322,
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.6598, 0.33, 0.00345, 0.78, 1.79, 0.322,
 												 12.1, -0.3195);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.6724, 0.33, 0.00345, 0.78, 1.79, 0.184,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.6724, 0.33, 0.00345, 0.78, 1.79, 0.184,
 												 6.222, -0.3279);
 
 
@@ -1111,12 +1111,12 @@ namespace GalsaVan
 			// Fifth model (HH_188). Its class 10 ranges are the same as HH_121's.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.6313, 0.33, 0.00345, 0.78, 2.42, 0.621,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.6313, 0.33, 0.00345, 0.78, 2.42, 0.621,
 												 32.23, -0.3283);
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.6441, 0.33, 0.00345, 0.78, 2.42, 0.418,
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.6441, 0.33, 0.00345, 0.78, 2.42, 0.418,
 												16.07, -0.327);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.6688, 0.33, 0.00345, 0.78, 2.42, 0.209,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.6688, 0.33, 0.00345, 0.78, 2.42, 0.209,
 												 9.15, -0.3453);
 
 
@@ -1372,7 +1372,7 @@ namespace GalsaVan
 			// has coefficients for this model.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.6397, 0.33, 0.00345, 0.78, 3.05, 0.629,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.6397, 0.33, 0.00345, 0.78, 3.05, 0.629,
 												 39.44, -0.3381);
 
 			Exc.SetInvariantValues (sName.HH_251, 0.3, 2.625);
@@ -1625,12 +1625,12 @@ namespace GalsaVan
 			// start at 1000 instead of 600.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.6645, 0.33, 0.00345, 1.072, 1.81, 0.333,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.6645, 0.33, 0.00345, 1.072, 1.81, 0.333,
 												 19.56, -0.3308);
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.6616, 0.33, 0.00345, 1.072, 1.81, 0.333,
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.6616, 0.33, 0.00345, 1.072, 1.81, 0.333,
 												 8.91, -0.3193);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.6781, 0.33, 0.00345, 1.072, 1.81, 0.189,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.6781, 0.33, 0.00345, 1.072, 1.81, 0.189,
 												 6.09, -0.3573);
 
 
@@ -1861,12 +1861,12 @@ namespace GalsaVan
 			// Eighth model (HH_210). Only the class 10 tables are assigned before it is added.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.652, 0.33, 0.00345, 1.072, 2.301, 0.437,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.652, 0.33, 0.00345, 1.072, 2.301, 0.437,
 												 23.4, -0.3308);
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.6638, 0.33, 0.00345, 1.072, 2.301, 0.288,
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.6638, 0.33, 0.00345, 1.072, 2.301, 0.288,
 												 11.91, -0.3314);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.6762, 0.33, 0.00345, 1.072, 2.301, 0.171,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.6762, 0.33, 0.00345, 1.072, 2.301, 0.171,
 												 6.96, -0.3518);
 
 
@@ -2003,12 +2003,12 @@ namespace GalsaVan
 			// class 10 tables.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.7536, 0.33, 0.00345, 1.172, 2.322, 0.194,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.7536, 0.33, 0.00345, 1.172, 2.322, 0.194,
 												 2.04, -0.04);
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.7661, 0.33, 0.00345, 1.172, 2.322, 0.126,
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.7661, 0.33, 0.00345, 1.172, 2.322, 0.126,
 												0.959, -0.0454);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.7728, 0.33, 0.00345, 1.172, 2.322, 0.0695,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.7728, 0.33, 0.00345, 1.172, 2.322, 0.0695,
 												 0.558, -0.0821);
 
 
@@ -2145,22 +2145,22 @@ namespace GalsaVan
 			// the first model, HH_110.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.752, 0.33, 0.00245, 0.446, 1.844, 0.24,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.752, 0.33, 0.00245, 0.446, 1.844, 0.24,
 												 5.97, -0.0778, 0.0);
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.7469, 0.33, 0.00245, 0.446, 1.844, 0.1515,
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.7469, 0.33, 0.00245, 0.446, 1.844, 0.1515,
 												 1.394, -0.0371, 0.0);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.761, 0.33, 0.00245, 0.446, 1.844, 0.0808,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.761, 0.33, 0.00245, 0.446, 1.844, 0.0808,
 												 0.883, -0.0851, 0.0);
 
 
 
 
-			Exc.SetDefaultDeltaEqual (TalveNex.Channel.Waterside);
-			Exc.SetDefaultDeltaEqual (TalveNex.Channel.Oilside);
+			Exc.SetDefaultDeltaEqual (TalveNex.Channel.TL);
+			Exc.SetDefaultDeltaEqual (TalveNex.Channel.TM);
 
 
-			Exc.SetDefaultDeltaEqual (TalveNex.Channel.Third);
+			Exc.SetDefaultDeltaEqual (TalveNex.Channel.TK);
 
 			Exc.SetInvariantValues (sName.HH_86, 0.15, 0.9);
 
@@ -2383,12 +2383,12 @@ namespace GalsaVan
 			// Eleventh model (HH_130). Nozzle 0.2 with Dy1 0.212, shared by the next three models.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.684, 0.33, 0.0025, 0.595, 2.091, 0.392,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.684, 0.33, 0.0025, 0.595, 2.091, 0.392,
 												 3.4, -0.0575);
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.674, 0.33, 0.0025, 0.595, 2.091, 0.288,
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.674, 0.33, 0.0025, 0.595, 2.091, 0.288,
 												 2.55, -0.13);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.645, 0.33, 0.0025, 0.595, 2.091, 0.252,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.645, 0.33, 0.0025, 0.595, 2.091, 0.252,
 												 1.27, -0.1463);
 
 			Exc.SetInvariantValues (sName.HH_130, 0.2, 1.33);
@@ -2612,12 +2612,12 @@ namespace GalsaVan
 			// Twelfth model (HH_100).
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.663, 0.33, 0.0025, 0.595, 1.689, 0.42,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.663, 0.33, 0.0025, 0.595, 1.689, 0.42,
 												 2.55, -0.0362);
-			Exc.AddHotRecord (TalveNex.Channel.Oilside, 0.677, 0.33, 0.0025, 0.595, 1.689, 0.256,
+			Exc.AddHotRecord (TalveNex.Channel.TM, 0.677, 0.33, 0.0025, 0.595, 1.689, 0.256,
 												 2.989, -0.1631);
 
-			Exc.AddHotRecord (TalveNex.Channel.Third, 0.69, 0.33, 0.0025, 0.595, 1.689, 0.166, 1.522,
+			Exc.AddHotRecord (TalveNex.Channel.TK, 0.69, 0.33, 0.0025, 0.595, 1.689, 0.166, 1.522,
 												 -0.1798);
 
 			Exc.SetInvariantValues (sName.HH_100, 0.2, 1.0);
@@ -2842,7 +2842,7 @@ namespace GalsaVan
 			// Thirteenth model (HH_152). It has a waterside record only.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.644, 0.33, 0.0025, 0.595, 2.391, 0.55,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.644, 0.33, 0.0025, 0.595, 2.391, 0.55,
 												3.36, -0.0477);
 
 			Exc.SetInvariantValues (sName.HH_152, 0.2, 1.52);
@@ -3067,7 +3067,7 @@ namespace GalsaVan
 			// MaxChannels (682) than its siblings.
 			Exc = CreateHotExchanger ();
 
-			Exc.AddHotRecord (TalveNex.Channel.Waterside, 0.699, 0.33, 0.0025, 0.595, 3.291, 0.316,
+			Exc.AddHotRecord (TalveNex.Channel.TL, 0.699, 0.33, 0.0025, 0.595, 3.291, 0.316,
 												 4, -0.0599);
 
 			Exc.SetInvariantValues (sName.HH_220, 0.2, 2.20);

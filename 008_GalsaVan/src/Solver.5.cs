@@ -798,7 +798,7 @@ namespace GalsaVan
 
 				if(he.Count==1)
 				{
-					HotRecord pr = he.GetRecord(TalveNex.Channel.Min);
+					HotRecord pr = he.GetRecord(TalveNex.Channel.TL);
 					rTL = SimpleChooseTL(pr, DeltaT, ref he);
 					if(rTL!=null)
 					{
@@ -812,7 +812,7 @@ namespace GalsaVan
 				{
 					HotRecord r1, r2, rM;
 					int ImMax, ImMin, ImMiddle, ImMaxLim;
-					r1 = he.GetRecord(TalveNex.Channel.Max);
+					r1 = he.GetRecord(TalveNex.Channel.TK);
 					rTL = SimpleChooseTL(r1, DeltaT, ref he);
 					if(rTL!=null)
 					{
@@ -821,7 +821,7 @@ namespace GalsaVan
 						he1.AddHotRecord(rTL);
 						lst.Add(he1);
 					}
-					r2 = he.GetRecord(TalveNex.Channel.Middle);
+					r2 = he.GetRecord(TalveNex.Channel.TM);
 					rTL = SimpleChooseTL(r2, DeltaT, ref he);
 					if(rTL!=null)
 					{
@@ -831,7 +831,7 @@ namespace GalsaVan
 						lst.Add(he1);
 					}
 
-					rM = he.GetRecord(TalveNex.Channel.Min);
+					rM = he.GetRecord(TalveNex.Channel.TL);
 					rTL = SimpleChooseTL(rM, DeltaT, ref he);
 					if(rTL!=null)
 					{
@@ -917,15 +917,15 @@ namespace GalsaVan
 				{
 					HotExchanger he1;
 					
-					he1 = SearchForOne(ref he, DeltaT, TalveNex.Channel.Max);
+					he1 = SearchForOne(ref he, DeltaT, TalveNex.Channel.TK);
 					if(he1!=null)
 						lst.Add(he1);
 					
-					he1 = SearchForOne(ref he, DeltaT, TalveNex.Channel.Middle);
+					he1 = SearchForOne(ref he, DeltaT, TalveNex.Channel.TM);
 					if(he1!=null)
 						lst.Add(he1);
 					
-					he1 = SearchForOne(ref he, DeltaT, TalveNex.Channel.Min);
+					he1 = SearchForOne(ref he, DeltaT, TalveNex.Channel.TL);
 					if(he1!=null)
 						lst.Add(he1);
 				}

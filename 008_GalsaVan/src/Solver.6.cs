@@ -418,12 +418,12 @@ namespace GalsaVan
 				// Index 0 selects the mixed channel, 1 the proc channel, and 2 or 3 the plate
 				// channel.
 				if (nConfigIndex == 0)
-					record = (HotRecord) exchanger.GetRecord(Channel.CHANNEL_MIXED);
+					record = (HotRecord) exchanger.GetRecord(Channel.TK);
 				else
 					if (nConfigIndex == 1)
-					record = (HotRecord) exchanger.GetRecord(Channel.CHANNEL_PROC);
+					record = (HotRecord) exchanger.GetRecord(Channel.TM);
 				else
-					record = (HotRecord) exchanger.GetRecord(Channel.CHANNEL_PLATE);
+					record = (HotRecord) exchanger.GetRecord(Channel.TL);
 			}
 			record.ChannelsCount = nCount;			
 
@@ -518,8 +518,8 @@ namespace GalsaVan
 			{
 				m_DeltaP = 0.0005;
 			}
-			HotRecord record1 = (HotRecord) exchanger.GetRecord(Channel.CHANNEL_MIXED);
-			HotRecord record2 = (HotRecord) exchanger.GetRecord(Channel.CHANNEL_PROC);
+			HotRecord record1 = (HotRecord) exchanger.GetRecord(Channel.TK);
+			HotRecord record2 = (HotRecord) exchanger.GetRecord(Channel.TM);
 			int nTMs = nTM;
 			int nTKs = nTK;
 			HotRecord records = null;
@@ -612,7 +612,7 @@ namespace GalsaVan
 				records.Mixed = true;
 				records.ChannelsCount = nTKs;
 				records.ChannelCount_TM = nTMs;
-				records.ChannelType1 = Channel.CHANNEL_MIXED;
+				records.ChannelType1 = Channel.TK;
 				records.WPHot = WPHot;
 				records.WPCold = WPCold;
 				records.dPpHot = dPPHot;
@@ -653,8 +653,8 @@ namespace GalsaVan
 			{
 				m_DeltaP = 0.0005;
 			}
-			HotRecord record1 = (HotRecord) exchanger.GetRecord(Channel.CHANNEL_PLATE);
-			HotRecord record2 = (HotRecord) exchanger.GetRecord(Channel.CHANNEL_PROC);
+			HotRecord record1 = (HotRecord) exchanger.GetRecord(Channel.TL);
+			HotRecord record2 = (HotRecord) exchanger.GetRecord(Channel.TM);
 			int nTLs = nTL;
 			int nTMs = nTM;
 			HotRecord records = null;
@@ -744,7 +744,7 @@ namespace GalsaVan
 				records.Mixed = true;
 				records.ChannelsCount = nTLs;
 				records.ChannelCount_TM = nTMs;
-				records.ChannelType1 =Channel.CHANNEL_PLATE;
+				records.ChannelType1 =Channel.TL;
 				records.WPHot = WPHot;
 				records.WPCold = WPCold;
 				records.dPpHot = dPPHot;

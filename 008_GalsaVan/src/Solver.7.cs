@@ -119,9 +119,9 @@ namespace GalsaVan
         private void ComputeDC(ref HotRecord re, double WChot, double WCcold, out double dPkHot, out double dPkCold)
         {
             // Darcy-type channel loss: friction factor * L / equivalent gap * rho * w^2 / 2. The
-            // friction factor comes from base.L at this velocity and viscosity.
-            dPkHot = base.L(re, WChot, m_VfHot) * re.L / re.DeltaEqual * m_RoHot * WChot * WChot / 2.0;
-            dPkCold = base.L(re, WCcold, m_VfCold) * re.L / re.DeltaEqual * m_RoCold * WCcold * WCcold / 2.0;
+            // friction factor comes from L at this velocity and viscosity.
+            dPkHot = this.L(re, WChot, m_VfHot) * re.L / re.DeltaEqual * m_RoHot * WChot * WChot / 2.0;
+            dPkCold = this.L(re, WCcold, m_VfCold) * re.L / re.DeltaEqual * m_RoCold * WCcold * WCcold / 2.0;
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace GalsaVan
                     // whole plate pack, which is Sp * (N - 1).
                     double LL = F * re.L / (he.Sp * (N - 1));
 
-                    double dPcHot = base.L(re, WCHot_Test, m_VfHot) * LL / DeltaEqual * m_RoHot * WCHot_Test * WCHot_Test / 2.0; 
+                    double dPcHot = this.L(re, WCHot_Test, m_VfHot) * LL / DeltaEqual * m_RoHot * WCHot_Test * WCHot_Test / 2.0; 
                     hvz = dPcHot;
                 }
                 else
@@ -924,7 +924,7 @@ namespace GalsaVan
 
                 rRecord.ChannelsCount = nLiquids;
                 rRecord.ChannelCount_TM = nAirs;
-                rRecord.ChannelType1 = Channel.Classic;
+                rRecord.ChannelType1 = Channel.TK;
 
                 rRecord.Q = CurrentQ;
                 rRecord.OutDQ = (K0 - F) / F * m_Re;

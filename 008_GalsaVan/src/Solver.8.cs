@@ -3,10 +3,8 @@ using TalveNex;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Runtime;
-using MathCore.MathObject;
 using Utility;
 using PhisicsDependency;
-using TalveNex.Channels;
 
 namespace GalsaVan
 {

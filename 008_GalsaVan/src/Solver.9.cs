@@ -353,9 +353,9 @@ namespace GalsaVan {
 					}
 				}
 				int elementType;
-				if (retRE.ChannelType == Channel.ctTrubka)
+				if (retRE.ChannelType == Channel.TK)
 					elementType = 0;
-				else if (retRE.ChannelType == Channel.ctSpirali)
+				else if (retRE.ChannelType == Channel.TM)
 					elementType = 1;
 				else
 					elementType = 2;
@@ -621,14 +621,14 @@ namespace GalsaVan {
 			}
 
 			HotRecord hr = null;
-			if (Channel.ctTrubka == channel) {
-				hr = he.GetRecord(Channel.ctTrubka);
+			if (Channel.TK == channel) {
+				hr = he.GetRecord(Channel.TK);
 
-			} else if (Channel.ctSpirali == channel) {
-				hr = he.GetRecord(Channel.ctSpirali);
+			} else if (Channel.TM == channel) {
+				hr = he.GetRecord(Channel.TM);
 
 			} else {
-				hr = he.GetRecord(Channel.ctNone);
+				hr = he.GetRecord(Channel.TL);
 			}
 
 			int wtf = AirGetChannels(he, hr);
@@ -678,9 +678,9 @@ namespace GalsaVan {
 				hr[0] = he.GetRecord(0);
 			} else {
 				hr = new HotRecord[3];
-				hr[0] = (he.GetRecord(Channel.ctTrubka));
-				hr[1] = (he.GetRecord(Channel.ctSpirali));
-				hr[2] = (he.GetRecord(Channel.ctNone));
+				hr[0] = (he.GetRecord(Channel.TK));
+				hr[1] = (he.GetRecord(Channel.TM));
+				hr[2] = (he.GetRecord(Channel.TL));
 			}
 
 			for (int i = c_nMinChannel; i <= he.MaxChannels; i++) {
@@ -737,15 +737,15 @@ namespace GalsaVan {
 						m_solution.Add(he1);
 					}
 				} else {
-					HotExchanger he1 = AirChoose(ref he, Channel.ctTrubka);
+					HotExchanger he1 = AirChoose(ref he, Channel.TK);
 					if (he1 != null) {
 						m_solution.Add(he1);
 					}
-					he1 = AirChoose(ref he, Channel.ctSpirali);
+					he1 = AirChoose(ref he, Channel.TM);
 					if (he1 != null) {
 						m_solution.Add(he1);
 					}
-					he1 = AirChoose(ref he, Channel.ctNone);
+					he1 = AirChoose(ref he, Channel.TL);
 					if (he1 != null) {
 						m_solution.Add(he1);
 					}
@@ -757,15 +757,15 @@ namespace GalsaVan {
 						m_solution.Add(he1);
 					}
 				} else {
-					HotExchanger he1 = TinkeredAirChoose(ref he, Channel.ctTrubka);
+					HotExchanger he1 = TinkeredAirChoose(ref he, Channel.TK);
 					if (he1 != null) {
 						m_solution.Add(he1);
 					}
-					he1 = TinkeredAirChoose(ref he, Channel.ctSpirali);
+					he1 = TinkeredAirChoose(ref he, Channel.TM);
 					if (he1 != null) {
 						m_solution.Add(he1);
 					}
-					he1 = TinkeredAirChoose(ref he, Channel.ctNone);
+					he1 = TinkeredAirChoose(ref he, Channel.TL);
 					if (he1 != null) {
 						m_solution.Add(he1);
 					}

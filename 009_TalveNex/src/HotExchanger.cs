@@ -788,7 +788,7 @@ namespace TalveNex
 		//-------------------------------------------------------------------------------------------
 		
 		public void AddHotRecord(Channel channel, double RePower, double PrPower,
-			double Delta, double S, double L, double Ct, double A1, double B1)
+			double Delta, double S, double L, double Ct, double A1, double B1 = 0)
 		{
 			HotRecord r = new HotRecord();
 			r.SetRecord(channel, 0, 0, 0, 0, Delta, S, L, Ct);
