@@ -7,6 +7,7 @@ using System.Data;
 
 using GalsaVan;
 using PhisicsDependency;
+using PlaneManager = TalveNex.PlaneManager;
 
 namespace HotExchager_Solver
 {
