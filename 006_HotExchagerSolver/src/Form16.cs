@@ -1553,9 +1553,9 @@ namespace HotExchager_Solver
 			}
 			else
 			{
-				constractReport.MaxT = 200.0;
+				constractReport.MaxT = 200;
 			}
-			constractReport.SourceDQ = (double)((int)m_solver2.dQ);
+			constractReport.SourceDQ = (int)m_solver2.dQ;
 			constractReport.SourceDPHot = m_re2.dPHot * 10.0 / 98067.0;
 			constractReport.SourceDPCold = m_re2.dPCold * 10.0 / 98067.0;
 			constractReport.DQ = (int)m_solver2.OutDQ;
@@ -1740,9 +1740,9 @@ namespace HotExchager_Solver
 			}
 			else
 			{
-				constractReport.MaxT = 200.0;
+				constractReport.MaxT = 200;
 			}
-			constractReport.SourceDQ = (double)((int)m_solver2.dQ);
+			constractReport.SourceDQ = (int)m_solver2.dQ;
 			constractReport.SourceDPHot = m_re2.dPHot * 10.0 / 98067.0;
 			constractReport.SourceDPCold = m_re2.dPCold * 10.0 / 98067.0;
 			constractReport.DQ = (int)m_solver2.dQ;

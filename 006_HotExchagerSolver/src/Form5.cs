@@ -485,15 +485,15 @@ namespace HotExchager_Solver
         comboNP.Items.Add("бар");
         comboNP.SelectedIndex = 0;
 
-        HotExchanger he = (HotExchanger)m_solver2.HotExchangerList[m_report.HeIndex];
-        if (he.PTOType == 0)
+        HotExchanger he2 = (HotExchanger)m_solver2.HotExchangerList[m_report.HeIndex];
+        if (he2.PTOType == 0)
         {
           this.txtCheckCount.Text = m_report.PlaneCount.ToString();
         }
         else
         {
           int n = 0;
-          for (int i = 0; i < he.TP.Count; i++)
+          for (int i = 0; i < he2.TP.Count; i++)
           {
             if ((i + 1) * 10 == m_report.PlaneCount)
             {
@@ -1877,7 +1877,7 @@ namespace HotExchager_Solver
       int nIndex = comboZ.SelectedIndex;
       if (nIndex < 0) return;
       double dVal = 0;
-      if (DigitalProcess.DoubleTryParse(txtOutDQ1.Text, ref dVal) == true)
+      if (DigitalProcess.DoubleTryParse(txtOutDQ1.Text, out dVal) == true)
       {
         if (nIndex == 0)
         {
