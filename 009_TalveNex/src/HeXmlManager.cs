@@ -35,8 +35,8 @@ namespace TalveNex
             m_dt.Columns.Add("m_HighFrame10", typeof(int[]));
             m_dt.Columns.Add("m_LowFrame16", typeof(int[]));
             m_dt.Columns.Add("m_HighFrame16", typeof(int[]));
-            m_dt.Columns.Add("m_Weight10", typeof(int[,]));
-            m_dt.Columns.Add("m_Weight16", typeof(int[,]));
+            m_dt.Columns.Add("m_Weight10", typeof(int[][]));
+            m_dt.Columns.Add("m_Weight16", typeof(int[][]));
 
             m_dt.Columns.Add("m_GMax", typeof(double));
             m_dt.Columns.Add("m_ChannelVolume", typeof(double));

@@ -388,8 +388,8 @@ namespace TalveNex
 			dr["m_HighFrame10"]=m_HighFrame10;
 			dr["m_LowFrame16"]=m_LowFrame16;
 			dr["m_HighFrame16"]=m_HighFrame16;
-			dr["m_Weight10"]=m_Weight10;
-			dr["m_Weight16"]=m_Weight16;
+			dr["m_Weight10"]=ToRows(m_Weight10);
+			dr["m_Weight16"]=ToRows(m_Weight16);
 			dr["m_GMax"]=m_GMax;
 			dr["m_ChannelVolume"]=m_ChannelVolume;
 			dr["m_HotFeatures"]=m_HotFeatures;
@@ -412,6 +412,33 @@ namespace TalveNex
 			dr["KSI"]=KSI;
 		}
 		
+		//-------------------------------------------------------------------------------------------
+		
+		// The XML writer of a DataTable cannot serialize int[,], so the weight tables are stored
+		// as one int[] per row.
+		private static int[][] ToRows(int[,] table)
+		{
+			if (table==null)
+				return null;
+			int[][] rows=new int[table.GetLength(0)][];
+			for (int i=0;i<rows.Length;i++)
+			{
+				rows[i]=new int[table.GetLength(1)];
+				for (int j=0;j<rows[i].Length;j++)
+					rows[i][j]=table[i,j];
+			}
+			return rows;
+		}
+
+		private static int[,] FromRows(int[][] rows)
+		{
+			int[,] table=new int[rows.Length,rows.Length==0 ? 0 : rows[0].Length];
+			for (int i=0;i<rows.Length;i++)
+				for (int j=0;j<rows[i].Length;j++)
+					table[i,j]=rows[i][j];
+			return table;
+		}
+
 		//-------------------------------------------------------------------------------------------
 		
 		public void SetDataRow(DataRow dr)
@@ -476,14 +503,14 @@ namespace TalveNex
 			}
 			if (dr["m_Weight10"]!=System.DBNull.Value)
 			{
-				m_Weight10=(int[,])dr["m_Weight10"];
+				m_Weight10=FromRows((int[][])dr["m_Weight10"]);
 			} else 
 			{
 				m_Weight10=null;
 			}
 			if (dr["m_Weight16"]!=System.DBNull.Value)
 			{
-				m_Weight16=(int[,])dr["m_Weight16"];
+				m_Weight16=FromRows((int[][])dr["m_Weight16"]);
 			} else 
 			{
 				m_Weight16=null;
