@@ -4,7 +4,8 @@ namespace PhisicsDependency
 {
 	/// <summary>
 	/// Список сред: встроенные жидкости (0 - вода, 1 - раствор этиленгликоля, 2 - раствор
-	/// пропиленгликоля, далее прочие), затем добавленные пользователем (Add), и пары с
+	/// пропиленгликоля, 3 - глицерина, 4 - этилового спирта, 5 - метилового спирта,
+	/// 6 - рассол NaCl, 7 - рассол CaCl2), затем добавленные пользователем (Add), и пары с
 	/// конденсатом (0 - водяной пар).
 	/// </summary>
 	public class PhisicFeatureManager
@@ -14,7 +15,7 @@ namespace PhisicsDependency
 
 		public PhisicFeatureManager()
 		{
-			m_Features.Add(Media.Water());
+			m_Features.AddRange(Media.Liquids());
 			m_Combines.Add(Media.WaterSteam());
 		}
 
