@@ -1,4 +1,7 @@
+using System;
+using System.Data;
 using System.IO;
+using TalveNex;
 using Xunit;
 
 namespace HotExchager_Solver.Tests
@@ -85,6 +88,58 @@ namespace HotExchager_Solver.Tests
             Assert.Equal(41.5, read.T11);
             Assert.Equal("HH-14", read.SolutionII);
             Assert.Equal(2, read.SearchProperty);
+        }
+
+        [Fact]
+        public void ConstractReportReadsBackItsInputsAndRecord()
+        {
+            ConstractReport r = new ConstractReport();
+            r.Q = 0.5; r.T1 = 90; r.HeName = "HH-14";
+            HotRecord hr = new HotRecord();
+            hr.ChannelType = Channel.TK; hr.ChannelType1 = Channel.TM;
+            hr.Q = 500000; hr.ChannelsCount = 15; hr.K = 5200.5; hr.dT = 12.5; hr.Mixed = true;
+            r.Record = hr;
+
+            ConstractReport read = RoundTrip(r);
+            HotRecord back = read.Record;
+
+            Assert.Equal(0.5, read.Q);
+            Assert.Equal(90, read.T1);
+            Assert.Equal("HH-14", read.HeName);
+            Assert.Equal(Channel.TK, back.ChannelType);
+            Assert.Equal(Channel.TM, back.ChannelType1);
+            Assert.Equal(500000, back.Q);
+            Assert.Equal(15, back.ChannelsCount);
+            Assert.Equal(5200.5, back.K);
+            Assert.Equal(12.5, back.dT);
+            Assert.True(back.Mixed);
+            Assert.True(read.IsConstruct);
+            Assert.False(read.IsAir);
+        }
+
+        [Fact]
+        public void ConstractReportRecordTakesTLForAnEmptyChannel()
+        {
+            ConstractReport r = new ConstractReport();
+            r.ReportDataTable.Rows[0]["ChannelType"] = DBNull.Value;
+            Assert.Equal(Channel.TL, r.Record.ChannelType);
+        }
+
+        [Fact]
+        public void TwoStepReportPrintCompilesItsThreeTables()
+        {
+            TwoStepReportPrint p = new TwoStepReportPrint();
+            p.Company = "ООО Тепло";
+            p.QII = 0.3;
+            p.QI = 0.2;
+            p.CompileDataSet();
+            p.CompileDataSet();
+
+            DataSet ds = p.ReportDataSet;
+            Assert.Equal(3, ds.Tables.Count);
+            Assert.Equal(0.3, (double)ds.Tables["Table1"].Rows[0]["_Q"]);
+            Assert.Equal(0.2, (double)ds.Tables["Table2"].Rows[0]["_Q"]);
+            Assert.Equal("ООО Тепло", (string)ds.Tables["Table3"].Rows[0]["Company"]);
         }
 
         [Fact]
