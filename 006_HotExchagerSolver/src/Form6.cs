@@ -24,21 +24,14 @@ namespace HotExchager_Solver
         /// </summary>
         public void SetupChart(bool Condense, double T1, double T2, double T3, double T4, double Ts)
         {
+            // The air flags snap the hot ends to the level when set, so they go before T1 and T2.
+            airChart1.HotAir = (float)(Condense ? Ts : T2);
+            airChart1.AirIn = Condense && Math.Round(T1) <= Math.Round(Ts);
+            airChart1.AirOut = !Condense || Math.Round(T2) >= Math.Round(Ts);
             airChart1.T1 = (float)T1;
             airChart1.T2 = (float)T2;
             airChart1.T3 = (float)T3;
             airChart1.T4 = (float)T4;
-            if (Condense)
-            {
-                airChart1.HotAir = (float)Ts;
-                airChart1.AirIn = Math.Round(T1) <= Math.Round(Ts);
-                airChart1.AirOut = Math.Round(T2) >= Math.Round(Ts);
-            }
-            else
-            {
-                airChart1.HotAir = (float)T2;
-                airChart1.AirOut = true;
-            }
             airChart1.Invalidate();
         }
 

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalsaVan;
+using PhisicsDependency;
+using TalveNex;
+using Xunit;
+
+namespace HotExchager_Solver.Tests
+{
+    /// <summary>
+    /// Form5, Form9, Form16 and the dialogs they open, driven through their own handlers.
+    /// </summary>
+    public class Part006FormTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static Part006FormTests()
+        {
+            // The forms load their sketches from Application.StartupPath, which under the test host
+            // is the host's folder, not the build output where the bitmaps are copied.
+            foreach (string name in new[] { "he.bmp", "SL333.bmp", "TinkeredHE.bmp" })
+            {
+                string target = Path.Combine(Application.StartupPath, name);
+                if (!File.Exists(target))
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), target);
+            }
+        }
+
+        static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
+        static string Text(object form, string box) { return Get<Control>(form, box).Text; }
+        static void Type(object form, string box, string text) { Get<Control>(form, box).Text = text; }
+        static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
+        static void Click(object form, string handler) { Call(form, handler, null, EventArgs.Empty); }
+
+        /// <summary>
+        /// Runs act; each modal window it opens (dialog or message box) is handed to look, then
+        /// answered Yes, which closes it. Returns the windows in the order they opened.
+        /// </summary>
+        static List<Form> Modals(Action act, Action<Form> look = null)
+        {
+            List<Form> seen = new List<Form>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Modal || seen.Contains(f)) continue;
+                    seen.Add(f);
+                    if (look != null) look(f);
+                    f.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        static string Message(Form box)
+        {
+            FieldInfo fi = box.GetType().GetField("msgbox_text", Any);
+            return fi == null ? box.Text : (string)fi.GetValue(box);
+        }
+
+        static Solver Catalogue()
+        {
+            Solver s = new Solver();
+            s.AddMainList();
+            s.AddTinkeredHE();
+            s.AddBigSize();
+            return s;
+        }
+
+        static int IndexOf(Solver_Base s, string name)
+        {
+            for (int i = 0; i < s.HotExchangerList.Count; i++)
+                if (((HotExchanger)s.HotExchangerList[i]).Name == name) return i;
+            throw new ArgumentException(name);
+        }
+
+        static double Number(string text) { return double.Parse(text.Split('/')[0].Trim()); }
+
+        // ------------------------------------------------------------------ Form16
+
+        static Form16 NewForm16(PhisicFeatureManager man, out Solver_Base s)
+        {
+            s = Catalogue();
+            s.T1 = 95; s.T2 = 70; s.T3 = 10; s.T4 = 60; s.Q = 500000;
+            Form16 f = new Form16();
+            f.SetManager(ref man);
+            f.SetSolver(ref s);
+            f.HeList = s.HotExchangerList;
+            return f;
+        }
+
+        [Fact]
+        public void Form16RatesByDutySavesAndReloads()
+        {
+            PhisicFeatureManager man = new PhisicFeatureManager();
+            Solver_Base s;
+            Form16 f = NewForm16(man, out s);
+            SelectedHe sel = new SelectedHe();
+            sel.SelHe = IndexOf(s, "HH-14");
+            sel.PlaneCount = 21;
+            f.SelHe = sel;
+            f.Show();
+            Click(f, "button2_Click");
+            string reserve = Text(f, "txtReserve");
+            Assert.NotEqual("", reserve);
+            Assert.True(Number(Text(f, "txtK1")) > 0);
+            Assert.True(Number(Text(f, "txtdPHot1")) > 0);
+            Assert.True(Number(Text(f, "txtWPCold1")) > 0);
+
+            CheckForReport kept = null;
+            List<Form> opened = Modals(() => Click(f, "btnSave_Click"), w => kept = ((Form13)w).CheckReport);
+            Assert.IsType<Form13>(opened.Single());
+            Assert.IsType<CheckForReportPlus>(kept);
+            f.Close();
+
+            Form16 g = NewForm16(man, out s);
+            g.LoadReport((CheckForReportPlus)kept);
+            g.Show();
+            Assert.Equal("21", Text(g, "txtCheckCount"));
+            Assert.Equal(reserve, Text(g, "txtReserve"));
+            g.Close();
+        }
+
+        // ------------------------------------------------------------------ Form5
+
+        /// <summary>
+        /// Steam of 2 ata (Ts about 120 C) entering at 125 C, 1 t/h, condensed by 10 t/h of water
+        /// at 10 C in an HH-14 of 21 plates.
+        /// </summary>
+        static Form5 NewForm5(PhisicFeatureManager man)
+        {
+            Solver_Base s = Catalogue();
+            s.T1 = 125; s.T3 = 10; s.G1 = 1 / 3.6; s.G2 = 10 / 3.6; s.DeltaAirP = 2 * 98067; s.Xin = 1;
+            Form5 f = new Form5();
+            f.SetManager(ref man);
+            f.SetSolver(ref s);
+            f.HeList = s.HotExchangerList;
+            SelectedHe sel = new SelectedHe();
+            sel.SelHe = IndexOf(s, "HH-14");
+            sel.PlaneCount = 21;
+            f.SelHe = sel;
+            return f;
+        }
+
+        [Fact]
+        public void Form5RatesACondenserDrawsSavesAndReloads()
+        {
+            PhisicFeatureManager man = new PhisicFeatureManager();
+            Form5 f = NewForm5(man);
+            f.Show();
+            Click(f, "button2_Click");
+            string q = Text(f, "txtQ1");
+            Assert.True(Number(q) > 0);
+            Assert.StartsWith("125 -> ", Text(f, "txtT2"));
+            Assert.EndsWith(" <- 10", Text(f, "txtT4"));
+            double xout = Number(Text(f, "txtXout"));
+            Assert.InRange(xout, 0, 1);
+
+            ObdeRix.AirChart chart = null;
+            List<Form> opened = Modals(() => Click(f, "btnPicture_Click"),
+                w => chart = w.Controls.OfType<ObdeRix.AirChart>().Single());
+            Assert.IsType<Form6>(opened.Single());
+            Assert.Equal(125f, chart.T1);
+            Assert.Equal(10f, chart.T3);
+            Assert.Equal(Number(Text(f, "txtTs")), chart.HotAir, 1);
+
+            CheckForReport kept = null;
+            opened = Modals(() => Click(f, "btnSave_Click"), w => kept = ((Form13)w).CheckReport);
+            Assert.IsType<Form13>(opened.Single());
+            Assert.True(kept.IsAirCheckFor);
+            f.Close();
+
+            Form5 g = NewForm5(man);
+            g.LoadReport((AirCheckForReport)kept);
+            g.Show();
+            Assert.Equal("125", Text(g, "txtT1"));
+            Assert.Equal(q, Text(g, "txtQ1"));
+            g.Close();
+        }
+
+        [Fact]
+        public void Form5InExportModeSendsTheRow()
+        {
+            DataTable t = new DataTable();
+            foreach (string c in new[] { "G1", "G2", "T1", "T3", "StreamPress" })
+                t.Columns.Add(c, typeof(double));
+            DataRow row = t.Rows.Add(1.0, 10.0, 125.0, 10.0, 2.0);
+            Form5 f = NewForm5(new PhisicFeatureManager());
+            f.MyDataRow = row;
+            DataRow sent = null;
+            f.OnMeSave += delegate(DataRow dr) { sent = dr; };
+            f.Show();
+            Assert.Equal("125", Text(f, "txtT1"));
+            Click(f, "button2_Click");
+            List<Form> asked = Modals(() => Click(f, "btnCRM_Click"));
+            Assert.Equal("Экспортировать решение в БД?", Message(asked.Single()));
+            Assert.NotNull(sent);
+            Assert.Equal(2.0, (double)sent["StreamPress"], 6);
+            Assert.Equal(21, (int)sent["PlatesNum"]);
+            Assert.False(f.Visible);
+        }
+    }
+}
