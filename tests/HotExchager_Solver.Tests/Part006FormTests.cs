@@ -209,5 +209,117 @@ namespace HotExchager_Solver.Tests
             Assert.Equal(21, (int)sent["PlatesNum"]);
             Assert.False(f.Visible);
         }
+
+        // ------------------------------------------------------------------ Form9
+
+        /// <summary>
+        /// The host's part: a catalogue solver with the water properties at the mean temperatures
+        /// and 50 kPa pressure-drop limits on both sides.
+        /// </summary>
+        static Solver Design(PhisicFeatureManager man, double T1, double T2, double T3, double T4, double Q)
+        {
+            Solver s = Catalogue();
+            s.SetManager(ref man);
+            PhisicFeatures w = man.GetPhisicFeatures(0);
+            double tc = (T3 + T4) / 2;
+            s.T1 = T1; s.T2 = T2; s.T3 = T3; s.T4 = T4; s.Q = Q;
+            s.RoCold = w.Ro(tc, 1); s.CpCold = w.Cp(tc, 1); s.LambdaCold = w.Lambda(tc, 1); s.VfCold = w.Vf(tc, 1); s.VwCold = w.Vw(tc, 1);
+            s.G2 = Q / (s.CpCold * (T4 - T3));
+            s.LambdaP = new PlaneManager().GetLambdaP(0);
+            s.DeltaPHot = 50000; s.DeltaPCold = 50000; s.dQ = 10; s.MaxPowerIndex = 1;
+            return s;
+        }
+
+        static Form9 NewForm9(Solver s, PhisicFeatureManager man, bool air)
+        {
+            Form9 f = new Form9();
+            f.SetSolver(s);
+            f.SetManager(ref man);
+            f.PTOSpeciality = new Utility.PTOSpeciality();
+            f.Q = s.Q;
+            f.WrapperName = Utility.KitConstant.EPDM_150;
+            f.Air = air;
+            return f;
+        }
+
+        static double[] Column(ListView lv, int i)
+        {
+            return lv.Items.Cast<ListViewItem>().Select(it => double.Parse(it.SubItems[i].Text)).ToArray();
+        }
+
+        [Fact]
+        public void Form9ListsTheFiveCheapestSortsSelectsAndSaves()
+        {
+            PhisicFeatureManager man = new PhisicFeatureManager();
+            Solver s = Design(man, 95, 70, 10, 60, 500000);
+            PhisicFeatures w = man.GetPhisicFeatures(0);
+            s.RoHot = w.Ro(82.5, 0); s.CpHot = w.Cp(82.5, 0); s.LambdaHot = w.Lambda(82.5, 0); s.VfHot = w.Vf(82.5, 0); s.VwHot = w.Vw(82.5, 0);
+            s.G1 = s.Q / (s.CpHot * 25);
+            Assert.True(s.PerformChoosing());
+            Assert.True(s.Solution.Count > 5);
+            Form9 f = NewForm9(s, man, false);
+            f.Show();
+            ListView lv = Get<ListView>(f, "listView1");
+            Assert.Equal(5, lv.Items.Count);
+            double[] price = Column(lv, 1);
+            Assert.Equal(100, price[0]);
+            Assert.Equal(price.OrderBy(p => p), price);
+            Assert.True(Number(Text(f, "txtK")) > 0);
+            Assert.True(Number(Text(f, "txtdPHot")) > 0);
+            Assert.EndsWith(" кг", Text(f, "txtWeight"));
+
+            Call(f, "listView1_ColumnClick", null, new ColumnClickEventArgs(2));
+            double[] square = Column(lv, 2);
+            Assert.Equal(square.OrderByDescending(p => p), square);
+
+            lv.Items[1].Selected = true;
+            HotExchanger he = (HotExchanger)Get<System.Collections.ArrayList>(f, "m_list")[1];
+            HotRecord re = he.GetRecord(0);
+            SelectedHe sel = f.GetSelectedHe();
+            Assert.Equal(IndexOf(s, he.Name), sel.SelHe);
+            Assert.Equal(re.ChannelsCount + re.ChannelCount_TM + 1, sel.PlaneCount);
+
+            Form13 dialog = null;
+            Modals(() => Click(f, "button4_Click"), d => dialog = (Form13)d);
+            Assert.True(dialog.SaveReport.IsConstruct);
+            Assert.Equal(re.Square, dialog.SaveReport.Record.Square);
+            Assert.Equal("Общепромышленное", dialog.PrintReport.FullSpeciality);
+            Assert.Equal("Industrial", dialog.PrintReport_en.FullSpeciality);
+            f.Close();
+        }
+
+        [Fact]
+        public void Form9AfterSteamSelectionSavesAndExports()
+        {
+            PhisicFeatureManager man = new PhisicFeatureManager();
+            CombineFeature steam = man.GetCombineFeature(0);
+            double ts = steam.AirTs(2);
+            double q = 1 / 3.6 * (steam.AirDH(ts, 1, 0) + 4190 * (ts - 40));
+            Solver s = Design(man, 125, 40, 10, 10 + q / (10 / 3.6 * 4190), q);
+            s.ShellHotIndex = 0; s.DeltaAirP = 2 * 98067; s.Ts = ts; s.Xin = 1; s.G1 = 1 / 3.6;
+            Assert.True(s.AirChoosing());
+            Form9 f = NewForm9(s, man, true);
+            f.Show();
+            ListView lv = Get<ListView>(f, "listView1");
+            Assert.Equal(Math.Min(5, s.Solution.Count), lv.Items.Count);
+            HotRecord re = ((HotExchanger)Get<System.Collections.ArrayList>(f, "m_list")[0]).GetRecord(0);
+            Assert.Equal(re.TsOUT, Number(Text(f, "txtTs")), 0);
+            Form13 dialog = null;
+            Modals(() => Click(f, "button4_Click"), d => dialog = (Form13)d);
+            Assert.True(dialog.Air);
+            Assert.True(dialog.SaveReport.IsAir);
+            f.Close();
+
+            f = NewForm9(s, man, true);
+            f.CRM = true;
+            DataRow sent = null;
+            f.OnMeSave += delegate(DataRow dr) { sent = dr; };
+            f.Show();
+            List<Form> asked = Modals(() => Click(f, "btnCRM_Click"));
+            Assert.Equal("Экспортировать решение в БД?", Message(asked.Single()));
+            Assert.Equal(re.TsOUT, (double)sent["SaturationTemp"]);
+            Assert.Equal(re.ChannelsCount + re.ChannelCount_TM + 1, (int)sent["PlatesNum"]);
+            Assert.False(f.Visible);
+        }
     }
 }
