@@ -321,5 +321,106 @@ namespace HotExchager_Solver.Tests
             Assert.Equal(re.ChannelsCount + re.ChannelCount_TM + 1, (int)sent["PlatesNum"]);
             Assert.False(f.Visible);
         }
+
+        [Fact]
+        public void ABadInputShowsItsMessageAndComputesNothing()
+        {
+            Solver_Base s;
+            Form16 f16 = NewForm16(new PhisicFeatureManager(), out s);
+            f16.Show();
+            Type(f16, "txtQ1", "");
+            List<Form> shown = Modals(() => Click(f16, "button2_Click"));
+            Assert.Equal("Мощность задана не корректно!", Message(shown.Single()));
+            Assert.Null(Get<HotRecord>(f16, "m_re2"));
+            Assert.Equal("", Text(f16, "txtReserve"));
+            f16.Close();
+
+            Form5 f5 = NewForm5(new PhisicFeatureManager());
+            f5.Show();
+            Type(f5, "txtG1", "-1");
+            shown = Modals(() => Click(f5, "button2_Click"));
+            Assert.Equal("Некорректно задан расход по горячему контуру.", Message(shown.Single()));
+            Assert.Null(Get<HotRecord>(f5, "m_re2"));
+            Assert.Equal("", Text(f5, "txtQ1"));
+            f5.Close();
+        }
+
+        // ------------------------------------------------------------------ Form13
+
+        [Fact]
+        public void Form13SavesTheReportToKeepWithItsHeader()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                Form13 d = new Form13();
+                Type(d, "txtNReport", "17");
+                Type(d, "txtCompany", "Завод");
+                CheckForReportPlus check = new CheckForReportPlus();
+                check.Q = 500000;
+                d.CheckForReport = true;
+                d.CheckReport = check;
+                d.SaveReport = new ConstractReport();
+                Call(d, "SaveTo", file);
+                CheckForReportPlus back = new CheckForReportPlus();
+                Assert.True(back.ReadXml(file));
+                Assert.True(back.IsCheckForPlus);
+                Assert.Equal(500000, back.Q);
+                Assert.Equal(17, back.NReport);
+                Assert.Equal("Завод", back.Company);
+
+                d = new Form13();
+                ConstractReport design = new ConstractReport();
+                design.Solution = "HH№14 О-16";
+                d.SaveReport = design;
+                Call(d, "SaveTo", file);
+                ConstractReport read = new ConstractReport();
+                Assert.True(read.ReadXml(file));
+                Assert.True(read.IsConstruct);
+                Assert.Equal("HH№14 О-16", read.Solution);
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void Form13PrintsTheReportFieldsLineByLine()
+        {
+            ConstractReport ru = new ConstractReport();
+            ru.Solution = "HH№14 О-16";
+            ru.Ts = 119.6;
+            ConstractReport en = new ConstractReport();
+            en.Solution = "HH№14 I-16";
+            Form13 d = new Form13();
+            d.PrintReport = ru;
+            d.PrintReport_en = en;
+            // Without a printer the dialog says so; with one it opens the preview.
+            Assert.Single(Modals(() => Click(d, "btnPrint_Click")));
+            System.Collections.ArrayList lines = Get<System.Collections.ArrayList>(d, "m_Lines");
+            Assert.Contains("Solution: HH№14 О-16", lines.Cast<string>());
+            Assert.DoesNotContain(lines.Cast<string>(), l => l.StartsWith("Ts: "));
+
+            d.Air = true;
+            Modals(() => Click(d, "btnPrintEn_Click"));
+            lines = Get<System.Collections.ArrayList>(d, "m_Lines");
+            Assert.Contains("Solution: HH№14 I-16", lines.Cast<string>());
+            Assert.Contains(lines.Cast<string>(), l => l.StartsWith("Ts: "));
+
+            // A page a few lines high takes the first lines; the next pages take the rest.
+            using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(400, 100))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(page))
+            {
+                Call(d, "OnBeginPrint", null, null);
+                int pages = 0;
+                System.Drawing.Printing.PrintPageEventArgs e;
+                do
+                {
+                    e = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 400, 100), new System.Drawing.Rectangle(0, 0, 400, 100), null);
+                    Call(d, "OnPrintPage", null, e);
+                    pages++;
+                } while (e.HasMorePages);
+                Assert.True(pages > 10);
+                Assert.Equal(lines.Count, Get<int>(d, "m_NextLine"));
+            }
+        }
     }
 }
