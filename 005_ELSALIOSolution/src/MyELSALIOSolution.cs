@@ -494,6 +494,22 @@ namespace ELSALIO_Solution
 			this.Render(ref g);
 		}
 
+		//----------------Рисуем CheckBox выбора решения----------------------
+		public void Render(ref System.Drawing.Graphics g)
+		{
+			if (!this.m_bCheckBoxVisible)
+				return;
+			// The same square that MyELSALIOSolution_MouseClick tests.
+			int addX;
+			if (this.m_bGVS) {
+				addX = 14;
+			} else {
+				addX = 20;
+			}
+			Rectangle rect = new Rectangle(new System.Drawing.Point(this.TxtGVS.Location.X + this.TxtGVS.Size.Width + addX, this.TxtGVSDP.Location.Y), new System.Drawing.Size(this.TxtGVS.Size.Height - 1, this.TxtGVS.Size.Height - 1));
+			ControlPaint.DrawCheckBox(g, rect, this.m_bChecked ? ButtonState.Checked : ButtonState.Normal);
+		}
+
 		//--------------Нажатие на левую клавишу мыши-------------------------
 		private void MyELSALIOSolution_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
@@ -589,7 +605,7 @@ namespace ELSALIO_Solution
 			// Text that is empty, unparsable, zero or negative leaves both the stored value and
 			// the Kvs box as they were. This keeps the square root from seeing zero or a negative
 			// number.
-			if (Utility.DigitalProcess.DoubleTryParse(this.TextBoxWarmKVS.Text, ref kvs) && kvs > 0) {
+			if (Utility.DigitalProcess.DoubleTryParse(this.TextBoxWarmKVS.Text, out kvs) && kvs > 0) {
 				this.m_KvsWarm = kvs;
 				this.txtKVSWarm.Text = Utility.DigitalProcess.GetDoubleFormat((1.2d * this.m_Gwarm * 3.6d) / Math.Sqrt(this.m_KvsWarm), 2);
 			}
@@ -601,7 +617,7 @@ namespace ELSALIO_Solution
 			if (this.IsLocked()) {
 				return;
 			}
-			if (Utility.DigitalProcess.DoubleTryParse(this.TextBoxVentKVS.Text, ref kvs) && kvs > 0) {
+			if (Utility.DigitalProcess.DoubleTryParse(this.TextBoxVentKVS.Text, out kvs) && kvs > 0) {
 				this.m_KvsVent = kvs;
 				this.txtKVSVent.Text = Utility.DigitalProcess.GetDoubleFormat((1.2d * this.m_Gvent * 3.6d) / Math.Sqrt(this.m_KvsVent), 2);
 			}
@@ -613,7 +629,7 @@ namespace ELSALIO_Solution
 			if (this.IsLocked()) {
 				return;
 			}
-			if (Utility.DigitalProcess.DoubleTryParse(this.TextBoxGVSKVS.Text, ref kvs) && kvs > 0) {
+			if (Utility.DigitalProcess.DoubleTryParse(this.TextBoxGVSKVS.Text, out kvs) && kvs > 0) {
 				this.m_KvsGVS = kvs;
 				this.txtKVSGVS.Text = Utility.DigitalProcess.GetDoubleFormat((1.2d * this.m_Ggvs * 3.6d) / Math.Sqrt(this.m_KvsGVS), 2);
 			}

@@ -2,7 +2,6 @@ using System;
 using TalveNex;
 using PhisicsDependency;
 using System.Windows.Forms;
-using DigitalChart;
 using Utility;
 using System.Data;
 namespace HotExchager_Solver
@@ -88,7 +87,7 @@ namespace HotExchager_Solver
 					dr["Arrangement"]=re.ChannelType.ToString(); 
 			else 
 			{
-				if (re.ChannelType1 == Channel.Counter)
+				if (re.ChannelType1 == Channel.TK)
 				{
 					dr["Arrangement"]="TKTM";
 					// In a mixed arrangement, the percent is the share of TM channels among all
@@ -627,11 +626,11 @@ lab1:
 		{
 			double result = 0;
 			// Only the format of the pressure fields is checked here; their values are not stored.
-			if (!DigitalProcess.DoubleTryParse(txtP1.Text, ref result))
+			if (!DigitalProcess.DoubleTryParse(txtP1.Text, out result))
 				return false;
-			if (!DigitalProcess.DoubleTryParse(txtP2.Text, ref result))
+			if (!DigitalProcess.DoubleTryParse(txtP2.Text, out result))
 				return false;
-			if (!DigitalProcess.DoubleTryParse(txtP.Text, ref result))
+			if (!DigitalProcess.DoubleTryParse(txtP.Text, out result))
 				return false;
 			return true;
 		}

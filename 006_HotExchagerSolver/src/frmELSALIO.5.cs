@@ -10,9 +10,7 @@ using Utility;
 using VersionControl;
 
 using Graph = SimpleChart1;
-using PlateHeater = TalveNex.PlateHeater;
 using PlaneManager = TalveNex.PlaneManager;
-using StreamVariable = TalveNex.StreamVariable;
 using WrapperManager = PhisicsDependency.WrapperManager;
 using System.Data;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SolvotroSolution;
 using HotExchager_Solver;
 
 namespace HotExchager_Solver {

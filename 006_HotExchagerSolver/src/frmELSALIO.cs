@@ -416,7 +416,7 @@ namespace HotExchager_Solver
                         sSize += nPlaneCount.ToString();
                         sSize += "-";
                         double dTemp;
-                        if (record.ChannelType1 == TalveNex.Channel.ChannelTurboTM)
+                        if (record.ChannelType1 == TalveNex.Channel.TK)
                         {
                             sSize += "TKTM";
                             dTemp = ((double)record.ChannelCount_TM
@@ -722,7 +722,7 @@ namespace HotExchager_Solver
             else
             {
                 double dTemp;
-                if (record.ChannelType1 == TalveNex.Channel.ChannelTurboTM)
+                if (record.ChannelType1 == TalveNex.Channel.TK)
                 {
                     dr["Arrangement"] = "TKTM";
                     dTemp = ((double)record.ChannelCount_TM
