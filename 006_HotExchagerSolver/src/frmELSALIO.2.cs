@@ -217,7 +217,7 @@ namespace HotExchager_Solver
 		/// <returns>Длина, мм</returns>
 		private int GetLengthForMonoblock(string Name,int Count)
 		{
-			Solver_Base solver=new GalsaVan.Solver();
+			Solver_Base solver=NewSolver();
 			HotFeatures features=solver.GetHotFeaturesByName(Name);
 			int[] llen=features.L16;
 			// The frame index is clamped to the range 1 through table length, so an out-of-range
@@ -851,7 +851,7 @@ lbl1:
 		{
 			PhisicFeatures features=m_manager.GetPhisicFeatures(0);
 		#region 1-я стадия
-			Solver_Base solver=new GalsaVan.Solver();
+			Solver_Base solver=NewSolver();
 			// DeleteBigSize is called on each new solver before it is configured.
 			solver.DeleteBigSize();
 			solver.Rolt=m_GVSSolver.Rolt; 
@@ -905,7 +905,7 @@ lbl1:
 		#region 2-я стадия
 			// The second stage uses the remaining share, with tap water going from m_B1 to m_B11
 			// and the combined hot flow. Its solver is returned through SolverI.
-			tmp=new GalsaVan.Solver();
+			tmp=NewSolver();
 			tmp.DeleteBigSize();
 			tmp.Rolt=m_GVSSolver.Rolt;
 			tmp.LambdaP=m_GVSSolver.LambdaP;

@@ -22,7 +22,7 @@ namespace HotExchager_Solver
             // stages, because the halves are later paired by model name.
             string[] ExcList = { "HH-08", "HH-07", "HH-20", "HH-22", "HH-47", "HH-42", "HH-62", "HH-43", "HH-65" };
             Solver_Base SolverII_temp;
-            SolverII_temp = new GalsaVan.Solver();
+            SolverII_temp = NewSolver();
             SolverII_temp.DeleteBigSize();
             SolverII_temp.ExcludeList = ExcList;
             SolverII_temp.Rolt = m_GVSSolver.Rolt; SolverII_temp.LambdaP = m_GVSSolver.LambdaP;
@@ -74,7 +74,7 @@ namespace HotExchager_Solver
             }
 
             Solver_Base SolverI_temp;
-            SolverI_temp = new GalsaVan.Solver();
+            SolverI_temp = NewSolver();
             SolverI_temp.DeleteBigSize();
             SolverI_temp.ExcludeList = ExcList;
             SolverI_temp.Rolt = m_GVSSolver.Rolt;
@@ -137,7 +137,7 @@ namespace HotExchager_Solver
             PhisicsDependency.PhisicFeatures Features;
             Features = m_manager.GetPhisicFeatures(0);
             Solver_Base solverTemp;
-            solverTemp = new GalsaVan.Solver();
+            solverTemp = NewSolver();
             solverTemp.DeleteBigSize();
             solverTemp.LambdaP = m_GVSSolver.LambdaP;
             solverTemp.MaxPowerIndex = m_GVSSolver.MaxPowerIndex;
@@ -580,7 +580,7 @@ namespace HotExchager_Solver
 
                     int twoCount = Cnt - oneCount;
 
-                    Solver_Base solver = new GalsaVan.Solver();
+                    Solver_Base solver = NewSolver();
                     // The combined plate count of both halves may be at most GetMaxChannelsByName
                     // + 1 for the model. Pairs above that are skipped, and the search goes on.
                     if (Cnt > solver.GetMaxChannelsByName(exch_II.Name) + 1)
@@ -652,7 +652,7 @@ namespace HotExchager_Solver
 
                         int twoCount = Cnt - oneCount;
 
-                        Solver_Base solver = new GalsaVan.Solver();
+                        Solver_Base solver = NewSolver();
                         if (Cnt > solver.GetMaxChannelsByName(exch_I.Name) + 1)
                         {
                             continue;
@@ -743,7 +743,7 @@ namespace HotExchager_Solver
 
                     int twoCount = Cnt - oneCount;
 
-                    Solver_Base solver = new GalsaVan.Solver();
+                    Solver_Base solver = NewSolver();
                     if (Cnt > solver.GetMaxChannelsByName(exch_I.Name) + 1)
                     {
                         continue;
