@@ -16,8 +16,8 @@
 //
 // --press, for unattended runs (CI): once the form is shown, the stand-in does the user's part
 // through the form's own controls: PerformClick on its buttons (Form5: first the row's model and
-// plate count, then "Произвести расчет"; Form9: CRM; frmELSALIO: "Далее" through the pages, then
-// Finish). It answers every message box with its first button (Yes / OK) and closes the form if it
+// plate count, then "Произвести расчет"; Form9: CRM; frmELSALIO: "Далее" through the pages, with
+// the row's R1 and R2 typed where a page asks for pressure losses, then Finish). It answers every message box with its first button (Yes / OK) and closes the form if it
 // is still open at the end.
 // Exit code: 0 the result file is written, 1 no result, 2 the check failed, 3 nothing selected.
 using System;
@@ -115,7 +115,20 @@ namespace CrmHost
 				fe.OnMeSave += SaveTable;
 				form = fe;
 				for (int i = 0; i < 6; i++)
+				{
+					// The row carries no pressure losses for the wizard: a page that asks for them
+					// gets R1 and R2 in m of water column, as the user would type them.
+					steps.Add(() =>
+					{
+						if (Find(fe, "txtdPHot").Visible && Find(fe, "txtdPHot").Text == "")
+						{
+							((ComboBox)Find(fe, "comboP")).SelectedIndex = 1;
+							Find(fe, "txtdPHot").Text = dr["R1"].ToString();
+							Find(fe, "txtdPCold").Text = dr["R2"].ToString();
+						}
+					});
 					steps.Add(Click(fe, "btnNext"));
+				}
 				steps.Add(Click(fe, "btnFinish"));
 			}
 			else
