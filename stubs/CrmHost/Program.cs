@@ -170,7 +170,8 @@ namespace CrmHost
 
 		static void Print(ResultChecker rc)
 		{
-			Console.WriteLine("OL_Checker: code " + rc.Code + ": " + rc.CommonError + " " + rc.DetailedError);
+			// CheckFor2 and CheckFor4 leave the code at -1 and the text empty when they find nothing wrong.
+			Console.WriteLine("OL_Checker: code " + rc.Code + ": " + (rc.CommonError == "" ? "no remarks" : rc.CommonError) + " " + rc.DetailedError);
 			string[] names = { "Q", "G1", "G2", "T1", "T2", "T3", "T4" };
 			bool[] restored = { rc.QRestored, rc.G1Restored, rc.G2Restored, rc.T1Restored, rc.T2Restored, rc.T3Restored, rc.T4Restored };
 			double[] values = { rc.Q, rc.G1, rc.G2, rc.T1, rc.T2, rc.T3, rc.T4 };
