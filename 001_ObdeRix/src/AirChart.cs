@@ -138,7 +138,8 @@ namespace ObdeRix
             m_bitmap = null;
             if (pictureBox1.Width <= 0 || pictureBox1.Height <= 0)
                 return;
-            m_bitmap = new Bitmap(pictureBox1.Width, pictureBox1.Height, PixelFormat.Format24bppRgb);
+            // 32 bpp: under Mono (libgdiplus) a 24 bpp bitmap the size of the box is not drawn on screen.
+            m_bitmap = new Bitmap(pictureBox1.Width, pictureBox1.Height, PixelFormat.Format32bppRgb);
             // The chart area is set before drawing so marker rectangles and positions match the
             // new bitmap size.
             m_chart.SetArea(pictureBox1.Width, pictureBox1.Height);

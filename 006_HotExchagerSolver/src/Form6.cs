@@ -32,7 +32,7 @@ namespace HotExchager_Solver
             airChart1.T2 = (float)T2;
             airChart1.T3 = (float)T3;
             airChart1.T4 = (float)T4;
-            airChart1.Invalidate();
+            airChart1.DrawChart();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
