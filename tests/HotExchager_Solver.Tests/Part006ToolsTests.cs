@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using PhisicsDependency;
 using Utility;
 using Xunit;
@@ -62,6 +63,29 @@ namespace HotExchager_Solver.Tests
             Assert.Equal(4190, ph.Cp(20, 0), 6);
             Assert.Equal(0.6, ph.Lambda(50, 0), 6);
             Assert.Equal(mu(50) / 990, ph.Vf(50, 0), 12);
+        }
+
+        // Dark pixels: the dimension labels drawn over the blank sketch.
+        static int Dark(Bitmap bm)
+        {
+            int n = 0;
+            for (int x = 0; x < bm.Width; x++)
+                for (int y = 0; y < bm.Height; y++)
+                    if (bm.GetPixel(x, y).GetBrightness() < 0.5f) n++;
+            return n;
+        }
+
+        [Fact]
+        public void PTOPictureDrawsTheSketchOfACatalogueModelAtTheAskedSize()
+        {
+            PTOPicture p = new PTOPicture(Application.StartupPath);
+            Assert.Equal(220, p.Mounted.Width);
+            foreach (string name in new[] { "HH-14", "SL23", "SL333" })
+            {
+                Bitmap bm = p.GetPTOPicture(name, 1250, 245, 490);
+                Assert.Equal(new Size(245, 490), bm.Size);
+                Assert.True(Dark(bm) > 50, name);
+            }
         }
 
         [Fact]
