@@ -97,6 +97,13 @@ namespace HotExchager_Solver.Tests
             Assert.True(r.dPHot <= DpLimit && r.dPCold <= DpLimit, he.Name + " dP=" + r.dPHot + "/" + r.dPCold);
         }
 
+        // The rated duty closes the heat balance of both waters at the rated outlets.
+        static void Balanced(Solver s, HotRecord q)
+        {
+            Assert.InRange(s.G1 * 4190 * (95 - q.T2) / q.Q, 0.98, 1.02);
+            Assert.InRange(s.G2 * 4180 * (q.T4 - 10) / q.Q, 0.98, 1.02);
+        }
+
         [Theory, InlineData(false), InlineData(true)]
         public void PerformChoosing_candidates_rate_back_to_the_duty(bool forwardFlow)
         {
@@ -115,31 +122,30 @@ namespace HotExchager_Solver.Tests
                 HotRecord q = Rate(rating, he, he.GetRecord(0));
                 string at = he.Name + " Q=" + q.Q + " T2=" + q.T2 + " T4=" + q.T4;
                 Assert.True(q.Q >= 0.99 * Duty && q.T2 < 70.5 && q.T4 > 59.5, at);
-                Assert.InRange(rating.G1 * 4190 * (95 - q.T2) / q.Q, 0.98, 1.02);
-                Assert.InRange(rating.G2 * 4180 * (q.T4 - 10) / q.Q, 0.98, 1.02);
+                Balanced(rating, q);
                 // In parallel flow the cold outlet stays below the hot one.
                 if (forwardFlow)
                     Assert.True(q.T4 < q.T2, at);
             }
         }
 
-        [Theory, InlineData(3, true), InlineData(17, true), InlineData(0, false)]
-        public void HeatChoose_sizes_one_model(int index, bool found)
+        [Theory, InlineData(3, 5), InlineData(17, 3), InlineData(0, 0)]
+        public void HeatChoose_sizes_one_model(int index, int layouts)
         {
-            // HH-14 has three channel kinds (single and mixed layouts), SL140 is tinkered, and
-            // HH-04 is rated for less flow (Gmax) than the duty needs.
+            // HH-14: three channel kinds and two mixes; SL140 (tinkered): one layout per kind, the
+            // TM one with the friction law given without exponent; HH-04 is rated for less flow
+            // (Gmax) than the duty needs.
             Solver s = Water(Catalogue());
             string name = ((HotExchanger)s.HotExchangerList[index]).Name;
-            Assert.Equal(found, s.HeatChoose(index));
-            if (!found)
+            Assert.Equal(layouts > 0, s.HeatChoose(index));
+            if (layouts == 0)
                 return;
+            Assert.Equal(layouts, s.Solution.Count);
             foreach (HotExchanger he in s.Solution)
             {
                 Assert.Equal(name, he.Name);
                 MeetsDuty(he);
             }
-            if (index == 3)
-                Assert.Equal(5, s.Solution.Count);
         }
 
         [Fact]
@@ -152,6 +158,8 @@ namespace HotExchager_Solver.Tests
             Assert.True(tm.Q > tk.Q && tm.dPHot > tk.dPHot, "TKTM " + tk.Q + " " + tm.Q);
             HotRecord lm = Water(s).ProcessTMTL(3, 10, 30, 0, 0), ll = Water(s).ProcessTMTL(3, 30, 10, 0, 0);
             Assert.True(ll.Q > lm.Q && ll.dPHot > lm.dPHot, "TMTL " + lm.Q + " " + ll.Q);
+            foreach (HotRecord q in new HotRecord[] { tk, tm, lm, ll })
+                Balanced(s, q);
             Assert.Null(Water(s).ProcessSimple(3, 4, 14, 0, 0));
             // A copy made by CreateFrom (given a manager, as AirCore gives it) rates the same.
             HotRecord simple = Water(s).ProcessSimple(3, 0, 14, 0, 0);
