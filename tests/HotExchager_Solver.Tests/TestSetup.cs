@@ -23,6 +23,8 @@ namespace HotExchager_Solver.Tests
             CultureInfo.DefaultThreadCurrentUICulture = ru;
             Thread.CurrentThread.CurrentCulture = ru;
             Thread.CurrentThread.CurrentUICulture = ru;
+            // The reports keep their temporary files in ApplicationData (~/.config under Mono), which a fresh machine may lack.
+            System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData));
         }
     }
 }
