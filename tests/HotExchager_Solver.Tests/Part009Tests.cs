@@ -73,8 +73,6 @@ namespace HotExchager_Solver.Tests
             {
                 string schema = Path.Combine(dir, "he.xsd"), content = Path.Combine(dir, "he.xml");
                 HotExchanger he = Exchanger("P-1");
-                // XmlSerializer writes no two-dimensional arrays, so the weight tables stay out
-                he.Weight10 = he.Weight16 = null;
                 he.Features = new HotFeatures { A = 3 };
                 new HeXmlManager().WriteXML(schema, content, new ArrayList { he });
                 ArrayList list = new HeXmlManager().ReadXML(schema, content);
