@@ -19,18 +19,6 @@ namespace HotExchager_Solver.Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        static Part006FormTests()
-        {
-            // The forms load their sketches from Application.StartupPath, which under the test host
-            // is the host's folder, not the build output where the bitmaps are copied.
-            foreach (string name in new[] { "he.bmp", "SL333.bmp", "TinkeredHE.bmp" })
-            {
-                string target = Path.Combine(Application.StartupPath, name);
-                if (!File.Exists(target))
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), target);
-            }
-        }
-
         static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
         static string Text(object form, string box) { return Get<Control>(form, box).Text; }
         static void Type(object form, string box, string text) { Get<Control>(form, box).Text = text; }
@@ -261,6 +249,7 @@ namespace HotExchager_Solver.Tests
             f.Show();
             ListView lv = Get<ListView>(f, "listView1");
             Assert.Equal(5, lv.Items.Count);
+            Assert.Contains("-О-16/", lv.Items[0].Text);
             double[] price = Column(lv, 1);
             Assert.Equal(100, price[0]);
             Assert.Equal(price.OrderBy(p => p), price);

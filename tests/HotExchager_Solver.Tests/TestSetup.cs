@@ -25,6 +25,14 @@ namespace HotExchager_Solver.Tests
             Thread.CurrentThread.CurrentUICulture = ru;
             // The reports keep their temporary files in ApplicationData (~/.config under Mono), which a fresh machine may lack.
             System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData));
+            // PTOPicture (built by Form5, Form9, Form16 and frmELSALIO) loads its sketches from
+            // Application.StartupPath: under the test host that is the host's folder, not the build output.
+            foreach (string name in new[] { "he.bmp", "SL333.bmp", "TinkeredHE.bmp" })
+            {
+                string target = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, name);
+                if (!System.IO.File.Exists(target))
+                    System.IO.File.Copy(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, name), target);
+            }
         }
     }
 }
