@@ -286,6 +286,8 @@ namespace HotExchager_Solver
 			txtdQ.Text = cds.DQ ? GetDoubleFormat(solver.dQ, 1) : "";
 			UnlockEvents();
 			ShowBalance(cds);
+			if (m_AutoMode)
+				RestoreBalance(false);
 		}
 
 		/// <summary>

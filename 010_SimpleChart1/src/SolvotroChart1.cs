@@ -212,7 +212,8 @@ namespace SimpleChart1
             // without drawing.
             m_bitmap = null;
             if (pictureBox1.Width <= 0 || pictureBox1.Height <= 0) return;
-            m_bitmap = new Bitmap(pictureBox1.Width, pictureBox1.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            // 32 bits a pixel: Mono's PictureBox shows a 24-bit bitmap as blank.
+            m_bitmap = new Bitmap(pictureBox1.Width, pictureBox1.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
             // The chart learns the new size before drawing, so the handle areas used for
             // hit-testing match the new layout.
             m_chart.SetArea(pictureBox1.Width, pictureBox1.Height);
