@@ -145,6 +145,9 @@ namespace HotExchager_Solver
 			return Utility.DigitalProcess.GetDoubleFormat(Val, Sign);
 		}
 
+		/// <summary>
+		/// Flows and pressure drops are shown with two decimals.
+		/// </summary>
 		private string GetDoubleFormat(double Val)
 		{
 			return GetDoubleFormat(Val, 2);

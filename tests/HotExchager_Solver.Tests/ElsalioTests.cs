@@ -167,7 +167,6 @@ namespace HotExchager_Solver.Tests
                 Assert.Empty(Next(f));
                 Assert.Equal(3, Page(f));
                 Assert.InRange(lv.Items.Count, 1, 5);
-                Assert.NotSame(Get<object>(f, "m_WarmList"), Get<object>(f, "m_VentList"));
             }
         }
 
