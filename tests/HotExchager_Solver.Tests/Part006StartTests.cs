@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace HotExchager_Solver.Tests
+{
+    /// <summary>
+    /// The main window's entries, through its own buttons: each modal window it opens is handed in
+    /// turn to the next check and then closed.
+    /// </summary>
+    public class Part006StartTests
+    {
+        static T Find<T>(Control f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true).Single();
+        }
+
+        static void Type(Form f, params string[] nameText)
+        {
+            for (int i = 0; i < nameText.Length; i += 2)
+                Find<Control>(f, nameText[i]).Text = nameText[i + 1];
+        }
+
+        // Runs start; every modal window it opens goes to the next check and is closed. Fails if
+        // the number of windows differs from the checks (an unexpected message box counts).
+        static void Modal(Action start, params Action<Form>[] checks)
+        {
+            int n = 0;
+            Form last = null;
+            Exception error = null;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != last);
+                if (top == null) return;
+                last = top;
+                try { if (n < checks.Length) checks[n](top); }
+                catch (Exception ex) { error = error ?? ex; }
+                n++;
+                top.Close();
+            };
+            t.Start();
+            try { start(); }
+            finally { t.Stop(); t.Dispose(); }
+            if (error != null) throw new Exception("check failed", error);
+            Assert.Equal(checks.Length, n);
+        }
+
+        static void WithMain(Action<Form1> test)
+        {
+            Form1 main = new Form1();
+            try
+            {
+                main.Show();
+                test(main);
+            }
+            finally { main.Dispose(); }
+        }
+
+        static void Click(Form f, string button)
+        {
+            Find<Button>(f, button).PerformClick();
+        }
+
+        [Fact]
+        public void DesignOfALiquidReachesForm9AndOpensItsChoiceInForm16()
+        {
+            WithMain(main =>
+            {
+                Type(main, "txtQ", "500", "txtT1", "95", "txtT2", "70", "txtT3", "60", "txtT4", "80");
+                Modal(() => Click(main, "btnDesign"),
+                    f9 => Assert.True(Find<ListView>(Assert.IsType<Form9>(f9), "listView1").Items.Count > 0),
+                    f16 => Assert.Equal("95", Find<TextBox>(Assert.IsType<Form16>(f16), "txtT1").Text));
+            });
+        }
+
+        [Fact]
+        public void SteamDesignReachesForm9AndOpensItsChoiceInForm5()
+        {
+            WithMain(main =>
+            {
+                Find<CheckBox>(main, "chkAir").Checked = true;
+                Type(main, "txtQ", "500", "txtPs", "3", "txtT2", "80", "txtT3", "60", "txtT4", "90");
+                Modal(() => Click(main, "btnDesign"),
+                    f9 => Assert.True(Find<ListView>(Assert.IsType<Form9>(f9), "listView1").Items.Count > 0),
+                    f5 => Assert.Equal("60", Find<TextBox>(Assert.IsType<Form5>(f5), "txtT3").Text));
+            });
+        }
+
+        [Fact]
+        public void AWrongDesignInputShowsItsMessageAndSearchesNothing()
+        {
+            WithMain(main =>
+            {
+                // The hot outlet above its inlet: no heat balance.
+                Type(main, "txtQ", "500", "txtT1", "70", "txtT2", "95", "txtT3", "60", "txtT4", "80");
+                Modal(() => Click(main, "btnDesign"), mb => Assert.IsNotType<Form9>(mb));
+                string error = (string)typeof(Form1).GetField("m_LastError", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                Assert.Equal("Невозможно восстановить тепловой баланс.", error);
+            });
+        }
+
+        [Fact]
+        public void CheckCalculationsOpenEmptyWithTheCatalogue()
+        {
+            WithMain(main =>
+            {
+                Modal(() => Click(main, "btnCheck"),
+                    f => Assert.True(Find<ComboBox>(Assert.IsType<Form16>(f), "cmbHe").Items.Count > 0));
+                Modal(() => Click(main, "btnAirCheck"),
+                    f => Assert.True(Find<ComboBox>(Assert.IsType<Form5>(f), "comboHot").Items.Count > 0));
+            });
+        }
+
+        [Fact]
+        public void TheWizardOpensWithAllThreeSystems()
+        {
+            WithMain(main =>
+            {
+                Modal(() => Click(main, "btnELSALIO"), f =>
+                {
+                    Assert.IsType<frmELSALIO>(f);
+                    Assert.True(Find<Label>(f, "lbl2").Enabled && Find<Label>(f, "lbl4").Enabled && Find<Label>(f, "lbl6").Enabled);
+                });
+            });
+        }
+
+        [Fact]
+        public void ASavedCheckCalculationReopensInItsForm()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                // 500 kW of water 95 -> 70 C into water 60 -> 80 C in an HH-14 of 21 plates.
+                TalveNex.Solver_Base s = new GalsaVan.Solver();
+                s.AddMainList();
+                CheckForReportPlus report = new CheckForReportPlus();
+                report.HeIndex = s.GetIndexByName("HH-14");
+                report.PlaneCount = 21;
+                report.Q = 500000;
+                report.T1 = 95; report.T2 = 70; report.T3 = 60; report.T4 = 80;
+                report.G1 = 500000 / (4190.0 * 25); report.G2 = 500000 / (4190.0 * 20);
+                report.WriteXml(file);
+                WithMain(main => Modal(() => main.OpenReport(file),
+                    f =>
+                    {
+                        Assert.Equal("95", Find<TextBox>(Assert.IsType<Form16>(f), "txtT1").Text);
+                        Assert.NotEqual("", Find<TextBox>(f, "txtReserve").Text);
+                    }));
+            }
+            finally { File.Delete(file); }
+        }
+    }
+}
