@@ -128,30 +128,44 @@ namespace HotExchager_Solver.Tests
             });
         }
 
-        [Fact]
-        public void ASavedCheckCalculationReopensInItsForm()
+        // Writes the report, opens it from the main window and checks the window it lands in.
+        static void Reopen(CheckForReport report, Action<Form> check)
         {
             string file = Path.GetTempFileName();
             try
             {
-                // 500 kW of water 95 -> 70 C into water 60 -> 80 C in an HH-14 of 21 plates.
                 TalveNex.Solver_Base s = new GalsaVan.Solver();
                 s.AddMainList();
-                CheckForReportPlus report = new CheckForReportPlus();
                 report.HeIndex = s.GetIndexByName("HH-14");
                 report.PlaneCount = 21;
-                report.Q = 500000;
-                report.T1 = 95; report.T2 = 70; report.T3 = 60; report.T4 = 80;
-                report.G1 = 500000 / (4190.0 * 25); report.G2 = 500000 / (4190.0 * 20);
                 report.WriteXml(file);
-                WithMain(main => Modal(() => main.OpenReport(file),
-                    f =>
-                    {
-                        Assert.Equal("95", Find<TextBox>(Assert.IsType<Form16>(f), "txtT1").Text);
-                        Assert.NotEqual("", Find<TextBox>(f, "txtReserve").Text);
-                    }));
+                WithMain(main => Modal(() => main.OpenReport(file), check));
             }
             finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void SavedCheckCalculationsReopenInTheirForms()
+        {
+            // 500 kW of water 95 -> 70 C into water 60 -> 80 C in an HH-14 of 21 plates.
+            CheckForReportPlus liquid = new CheckForReportPlus();
+            liquid.Q = 500000;
+            liquid.T1 = 95; liquid.T2 = 70; liquid.T3 = 60; liquid.T4 = 80;
+            liquid.G1 = 500000 / (4190.0 * 25); liquid.G2 = 500000 / (4190.0 * 20);
+            Reopen(liquid, f =>
+            {
+                Assert.Equal("95", Find<TextBox>(Assert.IsType<Form16>(f), "txtT1").Text);
+                Assert.NotEqual("", Find<TextBox>(f, "txtReserve").Text);
+            });
+            // 1 t/h of steam at 2 ata entering at 125 C, condensed by 10 t/h of water from 10 C.
+            AirCheckForReport steam = new AirCheckForReport();
+            steam.T1 = 125; steam.T3 = 10; steam.G1 = 1 / 3.6; steam.G2 = 10 / 3.6;
+            steam.DeltaPAir = 2 * 98067; steam.Xin = 1;
+            Reopen(steam, f =>
+            {
+                Assert.Equal("125", Find<TextBox>(Assert.IsType<Form5>(f), "txtT1").Text);
+                Assert.NotEqual("", Find<TextBox>(f, "txtQ1").Text);
+            });
         }
     }
 }
