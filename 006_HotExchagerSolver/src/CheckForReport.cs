@@ -682,9 +682,8 @@ namespace HotExchager_Solver
             NewRow["Company"] = "";
             NewRow["NReport"] = 0;
             NewRow["Object"] = "";
-            // Type is 1 here as well. No subclass in this file changes it for the two-stage
-            // report.
-            NewRow["Type"] = 1;
+            // The two-stage report: IsTwoStep reads 2.
+            NewRow["Type"] = 2;
             NewRow["Solution"] = "";
 
             NewRow["FrameType"] = "";

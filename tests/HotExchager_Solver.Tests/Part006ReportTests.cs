@@ -88,6 +88,8 @@ namespace HotExchager_Solver.Tests
             Assert.Equal(41.5, read.T11);
             Assert.Equal("HH-14", read.SolutionII);
             Assert.Equal(2, read.SearchProperty);
+            Assert.True(read.IsTwoStep);
+            Assert.False(read.IsCheckFor);
         }
 
         [Fact]
