@@ -56,15 +56,6 @@ namespace HotExchager_Solver.Tests
             return fi == null ? box.Text : (string)fi.GetValue(box);
         }
 
-        static Solver Catalogue()
-        {
-            Solver s = new Solver();
-            s.AddMainList();
-            s.AddTinkeredHE();
-            s.AddBigSize();
-            return s;
-        }
-
         static int IndexOf(Solver_Base s, string name)
         {
             for (int i = 0; i < s.HotExchangerList.Count; i++)
@@ -78,7 +69,7 @@ namespace HotExchager_Solver.Tests
 
         static Form16 NewForm16(PhisicFeatureManager man, out Solver_Base s)
         {
-            s = Catalogue();
+            s = Part008Tests.Catalogue();
             s.T1 = 95; s.T2 = 70; s.T3 = 10; s.T4 = 60; s.Q = 500000;
             Form16 f = new Form16();
             f.SetManager(ref man);
@@ -127,7 +118,7 @@ namespace HotExchager_Solver.Tests
         /// </summary>
         static Form5 NewForm5(PhisicFeatureManager man)
         {
-            Solver_Base s = Catalogue();
+            Solver_Base s = Part008Tests.Catalogue();
             s.T1 = 125; s.T3 = 10; s.G1 = 1 / 3.6; s.G2 = 10 / 3.6; s.DeltaAirP = 2 * 98067; s.Xin = 1;
             Form5 f = new Form5();
             f.SetManager(ref man);
@@ -206,7 +197,7 @@ namespace HotExchager_Solver.Tests
         /// </summary>
         static Solver Design(PhisicFeatureManager man, double T1, double T2, double T3, double T4, double Q)
         {
-            Solver s = Catalogue();
+            Solver s = Part008Tests.Catalogue();
             s.SetManager(ref man);
             PhisicFeatures w = man.GetPhisicFeatures(0);
             double tc = (T3 + T4) / 2;

@@ -15,7 +15,7 @@ namespace HotExchager_Solver.Tests
         const double Duty = 500000, DpLimit = 50000, Margin = 10;
 
         // The author's order (PTOPicture): each model's InternalIndex is then its list position.
-        static Solver Catalogue()
+        internal static Solver Catalogue()
         {
             Solver s = new Solver();
             s.AddMainList();
