@@ -173,18 +173,6 @@ namespace HotExchager_Solver
 		}
 
 		/// <summary>
-		/// Температура выхода из баланса Q = Cp * G * |tin - tout| (side 0 - греющая, 1 -
-		/// нагреваемая); Cp при средней температуре уточняется итерациями.
-		/// </summary>
-		private double Outlet(PhisicFeatures f, int side, double tin, double G, double Q)
-		{
-			double tout = tin;
-			for (int i = 0; i < 10; i++)
-				tout = tin + (side == 0 ? -Q : Q) / (f.Cp((tin + tout) / 2, side) * G);
-			return tout;
-		}
-
-		/// <summary>
 		/// Переносит исходные данные подбора в солвер так же, как frmELSALIO.GetParams. Из Q, G и
 		/// температур выхода можно не задавать те, что следуют из теплового баланса. При ошибке
 		/// возвращает false и текст в m_LastError.
@@ -251,11 +239,11 @@ namespace HotExchager_Solver
 			if (T2 >= 0)
 				G1 = Q / HotHeat(hot, cf, T1, T2, X);
 			else if (G1 >= 0)
-				T2 = Outlet(hot, 0, T1, G1, Q);
+				T2 = frmELSALIO.SolveOutlet(hot, 0, G1, Q, T1, T1);
 			if (T4 >= 0)
 				G2 = Q / (cold.Cp((T3 + T4) / 2, 1) * (T4 - T3));
 			else if (G2 >= 0)
-				T4 = Outlet(cold, 1, T3, G2, Q);
+				T4 = frmELSALIO.SolveOutlet(cold, 1, G2, Q, T3, T3);
 			if (T1 <= T3)
 			{
 				m_LastError = "Температура входа по горячей стороне должна быть больше чем по холодной.";

@@ -515,7 +515,7 @@ namespace HotExchager_Solver
 		/// Truncates to Sign decimals. For Sign 0 it rounds up only when the fraction is above 0.5.
 		/// Examples: (2.376, 2) gives 2.37, (2.6, 0) gives 3, and (2.5, 0) gives 2.
 		/// </summary>
-		private double GetDoubleDigital(double Val,int Sign)
+		internal static double GetDoubleDigital(double Val,int Sign)
 		{
 			long nDigit = 1;
 
@@ -536,7 +536,7 @@ namespace HotExchager_Solver
 		/// <summary>
 		/// Half rounds up for non-negative values: 2.5 gives 3 and 2.4 gives 2.
 		/// </summary>
-		private int RoundVal(double dVal)
+		internal static int RoundVal(double dVal)
 		{
 			return (dVal - (int)dVal) < 0.5 ? (int)dVal : (int)dVal+1;
 		}

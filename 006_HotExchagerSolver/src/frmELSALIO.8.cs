@@ -153,27 +153,14 @@ namespace HotExchager_Solver
 			return GetDoubleFormat(Val, 2);
 		}
 
-		/// <summary>
-		/// Truncates to Sign decimals; for Sign 0 rounds up only above 0.5 (as in Form9).
-		/// </summary>
 		private double GetDoubleDigital(double Val, int Sign)
 		{
-			long nDigit = 1;
-			bool plus = true;
-			if (Sign == 0)
-			{
-				plus = Val - (long)Val > 0.5;
-				if (plus)
-					Val += 0.5;
-			}
-			for (int i = 0; i < Sign; i++)
-				nDigit *= 10;
-			return (double)((long)(Val * nDigit)) / (double)(nDigit);
+			return Form9.GetDoubleDigital(Val, Sign);
 		}
 
 		private int RoundVal(double dVal)
 		{
-			return (dVal - (int)dVal) < 0.5 ? (int)dVal : (int)dVal + 1;
+			return Form9.RoundVal(dVal);
 		}
 
 		private void LockEvents()
@@ -483,38 +470,38 @@ namespace HotExchager_Solver
 		}
 
 		/// <summary>
-		/// Выходная температура греющей среды index из баланса Q = Cp((T1 + T2) / 2) G (T1 - T2);
-		/// T2 - начальное приближение. С -Q даёт входную температуру по выходной.
+		/// Выходная температура греющей среды index из баланса; T2 - начальное приближение. С -Q
+		/// даёт входную температуру по выходной.
 		/// </summary>
 		private double SolveHotEquation(int index, double G, double Q, double T1, double T2)
 		{
-			PhisicFeatures pp = m_manager.GetPhisicFeatures(index);
-			for (int i = 0; i < 100; i++)
-			{
-				double t = T1 - Q / (pp.Cp((T1 + T2) / 2, 0) * G);
-				bool bDone = Math.Abs(t - T2) < 1e-4;
-				T2 = t;
-				if (bDone)
-					break;
-			}
-			return T2;
+			return SolveOutlet(m_manager.GetPhisicFeatures(index), 0, G, Q, T1, T2);
 		}
 
 		/// <summary>
-		/// Выходная температура нагреваемой среды index из баланса Q = Cp((T3 + T4) / 2) G (T4 - T3).
+		/// Выходная температура нагреваемой среды index из баланса; T4 - начальное приближение.
 		/// </summary>
 		private double SolveColdEquation(int index, double G, double Q, double T3, double T4)
 		{
-			PhisicFeatures pp = m_manager.GetPhisicFeatures(index);
+			return SolveOutlet(m_manager.GetPhisicFeatures(index), 1, G, Q, T3, T4);
+		}
+
+		/// <summary>
+		/// Температура выхода стороны side (0 - греющая, отдаёт Q; 1 - нагреваемая, получает Q)
+		/// из баланса Q = Cp((Tin + Tout) / 2) G |Tin - Tout|; Tout - начальное приближение, Cp
+		/// при средней температуре уточняется итерациями.
+		/// </summary>
+		internal static double SolveOutlet(PhisicFeatures pp, int side, double G, double Q, double Tin, double Tout)
+		{
 			for (int i = 0; i < 100; i++)
 			{
-				double t = T3 + Q / (pp.Cp((T3 + T4) / 2, 1) * G);
-				bool bDone = Math.Abs(t - T4) < 1e-4;
-				T4 = t;
+				double t = Tin + (side == 0 ? -Q : Q) / (pp.Cp((Tin + Tout) / 2, side) * G);
+				bool bDone = Math.Abs(t - Tout) < 1e-4;
+				Tout = t;
 				if (bDone)
 					break;
 			}
-			return T4;
+			return Tout;
 		}
 
 		/// <summary>
