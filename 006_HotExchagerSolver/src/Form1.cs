@@ -400,18 +400,14 @@ namespace HotExchager_Solver
 			SelectedHe sel = frm9.GetSelectedHe();
 			if (frm9.Air)
 			{
-				Form5 frm = new Form5();
-				frm.HeList = m_solver.HotExchangerList;
-				frm.SetManager(ref m_manager);
+				Form5 frm = NewForm5();
 				frm.SetSolver(ref m_solver);
 				frm.SelHe = sel;
 				frm.ShowDialog();
 			}
 			else
 			{
-				Form16 frm = new Form16();
-				frm.HeList = m_solver.HotExchangerList;
-				frm.SetManager(ref m_manager);
+				Form16 frm = NewForm16();
 				frm.SetSolver(ref m_solver);
 				frm.SelHe = sel;
 				frm.ShowDialog();
