@@ -421,9 +421,12 @@ namespace HotExchager_Solver
         txtG2.Text = GetDoubleFormat(m_report.G2 * 3.6, 2);
         txtT1.Text = GetDoubleFormat(m_report.T1, 0);
         txtT3.Text = GetDoubleFormat(m_report.T3, 0);
+        // The box is ticked while m_bBlockEvent is true: checkBox1_CheckedChanged would read
+        // comboHot, not yet filled, and recompute the saved pressure from the rounded T1.
         m_bBlockEvent = true;
         m_deltaPAir = m_report.DeltaPAir;
         txtPs.Text = GetDoubleFormat(m_deltaPAir / 98067, 2);
+        checkBox1.Checked = m_report.BXin;
         m_bBlockEvent = false;
         comboK1.Items.Add("Вт / (м2 К)");
         comboK1.Items.Add("KКал / (м2 ч С)");
@@ -450,9 +453,6 @@ namespace HotExchager_Solver
         {
           this.comboHot.Items.Add(m_manager.GetCombineName(i));
         }
-        // With m_bBlockEvent false, checking the box here runs checkBox1_CheckedChanged. When
-        // txtT1 parses, that handler recomputes m_deltaPAir and txtPs from it.
-        checkBox1.Checked = m_report.BXin;
         this.txtXin.Enabled = m_report.BXin;
         this.txtXin.Text = m_report.Xin.ToString();
         // These are restored before comboZ is selected below, so comboZ_SelectedIndexChanged fills

@@ -134,10 +134,6 @@ namespace HotExchager_Solver.Tests
             string file = Path.GetTempFileName();
             try
             {
-                TalveNex.Solver_Base s = new GalsaVan.Solver();
-                s.AddMainList();
-                report.HeIndex = s.GetIndexByName("HH-14");
-                report.PlaneCount = 21;
                 report.WriteXml(file);
                 WithMain(main => Modal(() => main.OpenReport(file), check));
             }
@@ -152,19 +148,37 @@ namespace HotExchager_Solver.Tests
             liquid.Q = 500000;
             liquid.T1 = 95; liquid.T2 = 70; liquid.T3 = 60; liquid.T4 = 80;
             liquid.G1 = 500000 / (4190.0 * 25); liquid.G2 = 500000 / (4190.0 * 20);
+            TalveNex.Solver_Base s = new GalsaVan.Solver();
+            s.AddMainList();
+            liquid.HeIndex = s.GetIndexByName("HH-14");
+            liquid.PlaneCount = 21;
             Reopen(liquid, f =>
             {
                 Assert.Equal("95", Find<TextBox>(Assert.IsType<Form16>(f), "txtT1").Text);
                 Assert.NotEqual("", Find<TextBox>(f, "txtReserve").Text);
             });
-            // 1 t/h of steam at 2 ata entering at 125 C, condensed by 10 t/h of water from 10 C.
-            AirCheckForReport steam = new AirCheckForReport();
-            steam.T1 = 125; steam.T3 = 10; steam.G1 = 1 / 3.6; steam.G2 = 10 / 3.6;
-            steam.DeltaPAir = 2 * 98067; steam.Xin = 1;
+            // The steam check as Form5 saves it, its saturated-steam box ticked as the form opens:
+            // 0,5 t/h of steam at 3 ata into 10,3 t/h of water from 70 C in an HH-07 of 19 plates.
+            AirCheckForReport steam = null;
+            string load = null;
+            WithMain(main => Modal(() => Click(main, "btnAirCheck"), f =>
+            {
+                ComboBox he = Find<ComboBox>(f, "cmbHe");
+                he.SelectedIndex = he.Items.IndexOf("HH№07");
+                Type(f, "txtCheckCount", "19", "txtG1", "0,5", "txtG2", "10,3", "txtT3", "70", "txtPs", "3");
+                Click(f, "button2");
+                load = Find<TextBox>(f, "txtQ1").Text;
+                steam = (AirCheckForReport)typeof(Form5).GetMethod("GetSaveReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            }));
+            Assert.True(steam.BXin);
             Reopen(steam, f =>
             {
-                Assert.Equal("125", Find<TextBox>(Assert.IsType<Form5>(f), "txtT1").Text);
-                Assert.NotEqual("", Find<TextBox>(f, "txtQ1").Text);
+                Assert.Equal("HH№07", Find<ComboBox>(Assert.IsType<Form5>(f), "cmbHe").Text);
+                Assert.Equal("19", Find<TextBox>(f, "txtCheckCount").Text);
+                Assert.Equal("0,5", Find<TextBox>(f, "txtG1").Text);
+                Assert.Equal("3", Find<TextBox>(f, "txtPs").Text);
+                Click(f, "button2");
+                Assert.Equal(load, Find<TextBox>(f, "txtQ1").Text);
             });
         }
     }
