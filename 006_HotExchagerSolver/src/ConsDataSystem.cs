@@ -29,6 +29,11 @@ namespace HotExchager_Solver
 		public int MaxTIndex = Utility.KitTemperature.DefaultIndex;
 		public string WrapperName = Utility.KitConstant.DefaultWrapper;
 
+		public ConsDataSystem Copy()
+		{
+			return (ConsDataSystem)MemberwiseClone();
+		}
+
 		public void SetupToFalse()
 		{
 			Q = T1 = T2 = T3 = T4 = DQ = false;

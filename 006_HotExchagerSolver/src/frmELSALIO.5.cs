@@ -194,7 +194,7 @@ namespace HotExchager_Solver
 
 			if (m_G1 > 0)
 			{
-				if (comboG.SelectedIndex == 0)
+				if (comboBox6.SelectedIndex == 0)
 					txtG.Text = GetDoubleFormat(m_G1, 2);
 				else
 					txtG.Text = GetDoubleFormat(m_G1 * 3.6, 2);
@@ -652,9 +652,8 @@ namespace HotExchager_Solver
 							solver.Solution[nIndex];
 						TalveNex.HotRecord hr = he.GetRecord(0);
 						DataRow dr = dt.NewRow();
-						// This passes the form's m_LowReverseSolver, not sol.LowReverseSolver,
-						// although the exchanger comes from the stored solution.
-						FillDataRow(ref dr, ref m_LowReverseSolver, ref hr, ref he);
+						// The solver, like the exchanger, is the stored variant's.
+						FillDataRow(ref dr, ref solver, ref hr, ref he);
 						dr["TypeSolution"] = TypeSolution.GVS_LowReverseSolution;
 						dt.Rows.Add(dr);
 					}

@@ -699,7 +699,7 @@ namespace HotExchager_Solver {
         }
 
         /// <summary>
-        /// The flow is stored in the base unit, dividing by 3.6 for the second comboG unit.
+        /// The flow is stored in the base unit, dividing by 3.6 for the second comboBox6 unit.
         /// </summary>
         private void txtG_TextChanged(object sender, EventArgs e) {
             if (m_bBlockEvent)
@@ -709,7 +709,7 @@ namespace HotExchager_Solver {
             if (!Double.TryParse(str, out x) || x <= 0) {
                 ClearFields();
             } else {
-                if (comboG.SelectedIndex == 0) {
+                if (comboBox6.SelectedIndex == 0) {
                     m_G1 = x;
                 } else {
                     m_G1 = x/3.6;

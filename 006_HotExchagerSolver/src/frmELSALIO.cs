@@ -682,8 +682,8 @@ namespace HotExchager_Solver
             {
                 dr["G2"] = solver.G2 * 3600000.0 / solver.RoCold;
             }
-            // The factor 0.86 converts kW to Mcal/h.
-            dr["Q"] = m_Q * 0.86;
+            // The factor 0.86 converts W to kcal/h.
+            dr["Q"] = solver.Q * 0.86;
 
             // The working and test pressure follow the pressure class: 10/15 for the low variant,
             // 16/23 otherwise, and a fixed 25 for other types.
@@ -856,25 +856,26 @@ namespace HotExchager_Solver
         private void StoreCurrentSolution()
         {
             // The slot for the current solution is m_nSolutionCount - 1, which must be at least 1.
-            // A new ELSALIOSolution replaces anything already there.
+            // A new ELSALIOSolution replaces anything already there. It keeps copies of the solvers
+            // and page data, which a further pass changes (its Next resets SolutionIndex to 0).
             int index = m_nSolutionCount - 1;
             m_elsalioSolution[index] = new ELSALIOSolution();
             ELSALIOSolution sln = m_elsalioSolution[index];
 
             if (m_bWarmSystem)
             {
-                sln.WarmSolver = this.m_WarmSolver;
+                sln.WarmSolver = ((GalsaVan.Solver)this.m_WarmSolver).Copy();
                 sln.WarmList = this.m_WarmList;
                 sln.WarmReList = this.m_WarmRecords;
-                sln.WarmSystem = m_WarmSystem;
+                sln.WarmSystem = m_WarmSystem.Copy();
             }
 
             if (m_bVentSystem)
             {
-                sln.VentSolver = m_VentSolver;
+                sln.VentSolver = ((GalsaVan.Solver)m_VentSolver).Copy();
                 sln.VentList = this.m_VentList;
                 sln.VentReList = this.m_VentRecords;
-                sln.VentSystem = m_VentSystem;
+                sln.VentSystem = m_VentSystem.Copy();
             }
 
             if (m_bGVSSystem)
@@ -883,10 +884,10 @@ namespace HotExchager_Solver
                 // two-step is type 0, monoblock is type 1, and the third option is type 2.
                 if (!m_bGVS)
                 {
-                    sln.GVSSolver = this.m_GVSSolver;
+                    sln.GVSSolver = ((GalsaVan.Solver)this.m_GVSSolver).Copy();
                     sln.GVSList = this.m_GVSList;
                     sln.GVSReList = this.m_GVSRecords;
-                    sln.GVSSystem = this.m_GVSSystem;
+                    sln.GVSSystem = this.m_GVSSystem.Copy();
                 }
                 else if (this.radioButtonTwo.Checked)
                 {

@@ -681,6 +681,14 @@ namespace GalsaVan
 			set{m_Kmax = value;}
 		}
 
+		/// <summary>
+		/// A copy with the same inputs and results; the catalogue and the lists it holds are shared.
+		/// </summary>
+		public Solver Copy()
+		{
+			return (Solver)MemberwiseClone();
+		}
+
 		public HotExchanger CreateHotExchanger(HotExchanger he)
 		{
 			HotExchanger he1 = new HotExchanger();

@@ -192,11 +192,24 @@ namespace HotExchager_Solver.Tests
             }
         }
 
+        // A click on a card's check box.
+        static void Tick(MyELSALIOSolution card)
+        {
+            Control gvs = card.Controls["TxtGVS"];
+            Rectangle box = new Rectangle(gvs.Right + (card.GVS ? 14 : 20), card.Controls["TxtGVSDP"].Top, gvs.Height - 1, gvs.Height - 1);
+            card.GetType().GetMethod("MyELSALIOSolution_MouseClick", Any).Invoke(card,
+                new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, box.X + 9, box.Y + 9, 0) });
+        }
+
         [Fact]
         public void TotalPageShowsTheCardAndANewVariantAddsASecondOne()
         {
             using (frmELSALIO f = Wizard())
             {
+                // the first variant takes the second heating exchanger of its list
+                NextTo(f, 1);
+                Get<ListView>(f, "listView1").Items[1].Selected = true;
+                TalveNex.HotRecord chosen = (TalveNex.HotRecord)Get<System.Collections.ArrayList>(f, "m_WarmRecords")[1];
                 NextTo(f, 6);
                 MyELSALIOSolution card = Cards(f).Single();
                 Assert.True(card.Checked);
@@ -209,6 +222,8 @@ namespace HotExchager_Solver.Tests
 
                 Click(f, "btnNewELSALIOSolution_Click");
                 Assert.Equal(0, Page(f));
+                // the second pass asks for another heating margin
+                Type(f, "txtdQ", "10");
                 NextTo(f, 6);
                 MyELSALIOSolution[] cards = Cards(f);
                 Assert.Equal(2, cards.Length);
@@ -216,12 +231,35 @@ namespace HotExchager_Solver.Tests
                 Assert.False(Get<Button>(f, "btnNewELSALIOSolution").Enabled);
 
                 // a click on the second card's check box chooses it
-                Control gvs = cards[1].Controls["TxtGVS"];
-                Rectangle box = new Rectangle(gvs.Right + (cards[1].GVS ? 14 : 20), cards[1].Controls["TxtGVSDP"].Top, gvs.Height - 1, gvs.Height - 1);
-                cards[1].GetType().GetMethod("MyELSALIOSolution_MouseClick", Any).Invoke(cards[1],
-                    new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, box.X + 9, box.Y + 9, 0) });
+                Tick(cards[1]);
                 Assert.True(cards[1].Checked);
                 Assert.False(cards[0].Checked);
+
+                // the first variant, chosen again, exports its own exchanger and margin
+                Tick(cards[0]);
+                DataTable saved = null;
+                f.OnMeSave += dt => saved = dt;
+                Assert.Empty(Messages(() => Click(f, "btnFinish_Click")));
+                DataRow warm = saved.Rows[0];
+                Assert.Equal(chosen.ChannelsCount + chosen.ChannelCount_TM + 1, (int)warm["PlatesNum"]);
+                Assert.Equal(chosen.Square, (double)warm["HeatExchangeSurface"]);
+                Assert.Equal(5.0, (double)warm["XX"]);
+            }
+        }
+
+        [Fact]
+        public void ALowReturnVariantExportsAfterANewVariantIsBegun()
+        {
+            using (frmELSALIO f = Wizard())
+            {
+                NextTo(f, 5);
+                Get<RadioButton>(f, "radioButtonLow").Checked = true;
+                Assert.Empty(Next(f));
+                Click(f, "btnNewELSALIOSolution_Click");
+                DataTable saved = null;
+                f.OnMeSave += dt => saved = dt;
+                Assert.Empty(Messages(() => Click(f, "btnFinish_Click")));
+                Assert.Equal(Kinds(TypeSolution.WarmSolution, TypeSolution.VentSolution, TypeSolution.GVS_LowReverseSolution), Kinds(saved));
             }
         }
 
@@ -265,6 +303,9 @@ namespace HotExchager_Solver.Tests
                 Assert.Equal(130.0, (double)warm["T1"]);
                 // Gunit 0: t/h
                 Assert.Equal(Get<TalveNex.Solver_Base>(f, "m_WarmSolver").G1 * 3.6, (double)warm["G1"], 6);
+                // each row's load in kcal/h: heating 0.5 and ventilation 0.2 Gcal/h
+                Assert.Equal(500000, (double)warm["Q"], 0);
+                Assert.Equal(200000, (double)saved.Rows[1]["Q"], 0);
                 // both halves of the monoblock share one frame; its length comes from the catalogue
                 Assert.True((double)saved.Rows[2]["FrameLength"] > 0);
                 Assert.Equal(saved.Rows[2]["FrameLength"], saved.Rows[3]["FrameLength"]);
@@ -284,6 +325,10 @@ namespace HotExchager_Solver.Tests
                 Assert.Equal(0, Page(f));
 
                 NextTo(f, 4);
+                // the flow in the unit of its own box: 2 kg/s
+                Get<ComboBox>(f, "comboBox6").SelectedIndex = 0;
+                Type(f, "txtG", "2");
+                Assert.Equal(2.0, Get<double>(f, "m_G1"));
                 Type(f, "txtB1", "");
                 Assert.Equal(new[] { "Ошибка ввода данных!" }, Messages(() => Click(f, "btnNext_Click")));
                 Assert.Equal(4, Page(f));
@@ -338,6 +383,7 @@ namespace HotExchager_Solver.Tests
                 f.OnMeSave += dt => saved = dt;
                 Assert.Empty(Messages(() => Click(f, "btnFinish_Click")));
                 Assert.Equal(Kinds(TypeSolution.WarmSolution, TypeSolution.GVS_SimpleSolution), Kinds(saved));
+                Assert.Equal(300000, (double)saved.Rows[1]["Q"], 0);
             }
         }
     }
