@@ -423,7 +423,7 @@ namespace ELSALIO_Solution
 			//MyELSALIOSolution
 			//
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.Controls.Add(this.TextBoxGVSKVS);
 			this.Controls.Add(this.Label5);
 			this.Controls.Add(this.lblGVSDP);

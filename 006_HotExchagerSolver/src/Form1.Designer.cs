@@ -60,7 +60,13 @@ namespace HotExchager_Solver
 			this.btnELSALIO = new System.Windows.Forms.Button();
 			this.btnOpen = new System.Windows.Forms.Button();
 			this.btnExit = new System.Windows.Forms.Button();
+			this.groupBox2 = new System.Windows.Forms.GroupBox();
+			this.chkWarm = new System.Windows.Forms.CheckBox();
+			this.chkVent = new System.Windows.Forms.CheckBox();
+			this.chkGVS = new System.Windows.Forms.CheckBox();
+			this.chkScheme = new System.Windows.Forms.CheckBox();
 			this.groupBox1.SuspendLayout();
+			this.groupBox2.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// groupBox1
@@ -424,6 +430,54 @@ namespace HotExchager_Solver
 			this.btnOpen.Text = "Открыть расчет...";
 			this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
 			// 
+			// groupBox2: the systems of the substation row that btnELSALIO_Click builds
+			// 
+			this.groupBox2.Controls.Add(this.chkWarm);
+			this.groupBox2.Controls.Add(this.chkVent);
+			this.groupBox2.Controls.Add(this.chkGVS);
+			this.groupBox2.Controls.Add(this.chkScheme);
+			this.groupBox2.Location = new System.Drawing.Point(476, 144);
+			this.groupBox2.Name = "groupBox2";
+			this.groupBox2.Size = new System.Drawing.Size(190, 104);
+			this.groupBox2.TabIndex = 31;
+			this.groupBox2.TabStop = false;
+			this.groupBox2.Text = "Тепловой пункт";
+			// 
+			// chkWarm
+			// 
+			this.chkWarm.Checked = true;
+			this.chkWarm.Location = new System.Drawing.Point(12, 20);
+			this.chkWarm.Name = "chkWarm";
+			this.chkWarm.Size = new System.Drawing.Size(170, 20);
+			this.chkWarm.TabIndex = 0;
+			this.chkWarm.Text = "Отопление";
+			// 
+			// chkVent
+			// 
+			this.chkVent.Checked = true;
+			this.chkVent.Location = new System.Drawing.Point(12, 40);
+			this.chkVent.Name = "chkVent";
+			this.chkVent.Size = new System.Drawing.Size(170, 20);
+			this.chkVent.TabIndex = 1;
+			this.chkVent.Text = "Вентиляция";
+			// 
+			// chkGVS
+			// 
+			this.chkGVS.Checked = true;
+			this.chkGVS.Location = new System.Drawing.Point(12, 60);
+			this.chkGVS.Name = "chkGVS";
+			this.chkGVS.Size = new System.Drawing.Size(170, 20);
+			this.chkGVS.TabIndex = 2;
+			this.chkGVS.Text = "ГВС";
+			// 
+			// chkScheme
+			// 
+			this.chkScheme.Location = new System.Drawing.Point(12, 80);
+			this.chkScheme.Name = "chkScheme";
+			this.chkScheme.Size = new System.Drawing.Size(170, 20);
+			this.chkScheme.TabIndex = 3;
+			this.chkScheme.Text = "Схемы присоединения ГВС";
+			// 
 			// btnExit
 			// 
 			this.btnExit.Location = new System.Drawing.Point(476, 382);
@@ -442,6 +496,7 @@ namespace HotExchager_Solver
 			this.Controls.Add(this.btnAirCheck);
 			this.Controls.Add(this.btnELSALIO);
 			this.Controls.Add(this.btnOpen);
+			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.btnExit);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.MaximizeBox = false;
@@ -450,6 +505,7 @@ namespace HotExchager_Solver
 			this.Text = "Подбор пластинчатых теплообменников";
 			this.Load += new System.EventHandler(this.Form1_Load);
 			this.groupBox1.ResumeLayout(false);
+			this.groupBox2.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 
@@ -498,5 +554,10 @@ namespace HotExchager_Solver
 		private System.Windows.Forms.Button btnELSALIO;
 		private System.Windows.Forms.Button btnOpen;
 		private System.Windows.Forms.Button btnExit;
+		private System.Windows.Forms.GroupBox groupBox2;
+		private System.Windows.Forms.CheckBox chkWarm;
+		private System.Windows.Forms.CheckBox chkVent;
+		private System.Windows.Forms.CheckBox chkGVS;
+		private System.Windows.Forms.CheckBox chkScheme;
 	}
 }

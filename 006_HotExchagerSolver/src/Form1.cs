@@ -443,7 +443,7 @@ namespace HotExchager_Solver
 
 		private void btnELSALIO_Click(object sender, EventArgs e)
 		{
-			// Опросный лист: отопление, вентиляция и ГВС включены, значения вводит пользователь.
+			// Опросный лист: системы и схемы присоединения ГВС - по флажкам, значения вводит пользователь.
 			DataTable dt = new DataTable();
 			foreach (string s in new string[] { "UndepConnect", "UndepConnectV", "Closed", "ConnectScheme" })
 				dt.Columns.Add(s, typeof(bool));
@@ -451,9 +451,10 @@ namespace HotExchager_Solver
 				"ToutS", "tin", "tout", "TinV", "ToutV", "TinGvs", "ToutGvs" })
 				dt.Columns.Add(s, typeof(double));
 			DataRow dr = dt.NewRow();
-			dr["UndepConnect"] = true;
-			dr["UndepConnectV"] = true;
-			dr["Closed"] = true;
+			dr["UndepConnect"] = chkWarm.Checked;
+			dr["UndepConnectV"] = chkVent.Checked;
+			dr["Closed"] = chkGVS.Checked;
+			dr["ConnectScheme"] = !chkScheme.Checked;
 			dt.Rows.Add(dr);
 
 			frmELSALIO frm = new frmELSALIO();

@@ -192,11 +192,17 @@ namespace HotExchager_Solver.Tests
             }
         }
 
+        // Where a card draws its check box.
+        static Rectangle Box(MyELSALIOSolution card)
+        {
+            Control gvs = card.Controls["TxtGVS"];
+            return new Rectangle(gvs.Right + (card.GVS ? 14 : 20), card.Controls["TxtGVSDP"].Top, gvs.Height - 1, gvs.Height - 1);
+        }
+
         // A click on a card's check box.
         static void Tick(MyELSALIOSolution card)
         {
-            Control gvs = card.Controls["TxtGVS"];
-            Rectangle box = new Rectangle(gvs.Right + (card.GVS ? 14 : 20), card.Controls["TxtGVSDP"].Top, gvs.Height - 1, gvs.Height - 1);
+            Rectangle box = Box(card);
             card.GetType().GetMethod("MyELSALIOSolution_MouseClick", Any).Invoke(card,
                 new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, box.X + 9, box.Y + 9, 0) });
         }
@@ -213,6 +219,8 @@ namespace HotExchager_Solver.Tests
                 NextTo(f, 6);
                 MyELSALIOSolution card = Cards(f).Single();
                 Assert.True(card.Checked);
+                // the check box lies on the visible page
+                Assert.InRange(Get<Panel>(f, "pnlTotalSolution").Left + Box(card).Right, 0, f.ClientSize.Width);
                 Assert.StartsWith(" HH№", card.WarmSolution);
                 Assert.StartsWith("II - ", card.GVSSolution);
                 // 7.1 t/h in 50 mm and 16.66 t/h in 65 mm pipes keep the water under 1.5 m/s

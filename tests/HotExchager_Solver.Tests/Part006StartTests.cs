@@ -116,14 +116,18 @@ namespace HotExchager_Solver.Tests
         }
 
         [Fact]
-        public void TheWizardOpensWithAllThreeSystems()
+        public void TheWizardOpensWithAllThreeSystemsAndTheHotWaterSchemes()
         {
             WithMain(main =>
             {
+                Find<CheckBox>(main, "chkScheme").Checked = true;
                 Modal(() => Click(main, "btnELSALIO"), f =>
                 {
                     Assert.IsType<frmELSALIO>(f);
                     Assert.True(Find<Label>(f, "lbl2").Enabled && Find<Label>(f, "lbl4").Enabled && Find<Label>(f, "lbl6").Enabled);
+                    // the label of page 6 leads to the choice of two-stage, monoblock or low return
+                    typeof(frmELSALIO).GetMethod("lbl6_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    Assert.True(Find<RadioButton>(f, "radioButtonMono").Visible);
                 });
             });
         }
