@@ -123,6 +123,17 @@ namespace HotExchager_Solver.Tests
                 Assert.Empty(Next(f));
         }
 
+        /// <summary>
+        /// Finish, with no message box; returns the table OnMeSave hands on.
+        /// </summary>
+        static DataTable Finish(frmELSALIO f)
+        {
+            DataTable saved = null;
+            f.OnMeSave += dt => saved = dt;
+            Assert.Empty(Messages(() => Click(f, "btnFinish_Click")));
+            return saved;
+        }
+
         // Mono's DataRow gives an enum column back as its Int32
         static int[] Kinds(params TypeSolution[] kinds) { return kinds.Select(k => (int)k).ToArray(); }
         static int[] Kinds(DataTable t) { return t.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["TypeSolution"])).ToArray(); }
@@ -245,9 +256,7 @@ namespace HotExchager_Solver.Tests
 
                 // the first variant, chosen again, exports its own exchanger and margin
                 Tick(cards[0]);
-                DataTable saved = null;
-                f.OnMeSave += dt => saved = dt;
-                Assert.Empty(Messages(() => Click(f, "btnFinish_Click")));
+                DataTable saved = Finish(f);
                 DataRow warm = saved.Rows[0];
                 Assert.Equal(chosen.ChannelsCount + chosen.ChannelCount_TM + 1, (int)warm["PlatesNum"]);
                 Assert.Equal(chosen.Square, (double)warm["HeatExchangeSurface"]);
@@ -264,9 +273,7 @@ namespace HotExchager_Solver.Tests
                 Get<RadioButton>(f, "radioButtonLow").Checked = true;
                 Assert.Empty(Next(f));
                 Click(f, "btnNewELSALIOSolution_Click");
-                DataTable saved = null;
-                f.OnMeSave += dt => saved = dt;
-                Assert.Empty(Messages(() => Click(f, "btnFinish_Click")));
+                DataTable saved = Finish(f);
                 Assert.Equal(Kinds(TypeSolution.WarmSolution, TypeSolution.VentSolution, TypeSolution.GVS_LowReverseSolution), Kinds(saved));
             }
         }
@@ -301,9 +308,7 @@ namespace HotExchager_Solver.Tests
                 NextTo(f, 5);
                 Get<RadioButton>(f, "radioButtonMono").Checked = true;
                 Assert.Empty(Next(f));
-                DataTable saved = null;
-                f.OnMeSave += dt => saved = dt;
-                Assert.Empty(Messages(() => Click(f, "btnFinish_Click")));
+                DataTable saved = Finish(f);
 
                 Assert.Equal(Kinds(TypeSolution.WarmSolution, TypeSolution.VentSolution, TypeSolution.GVS_MonoblockI, TypeSolution.GVS_MonoblockII), Kinds(saved));
                 DataRow warm = saved.Rows[0];
@@ -387,9 +392,7 @@ namespace HotExchager_Solver.Tests
                 NextTo(f, 6);
                 Assert.StartsWith(" ", Cards(f).Single().GVSSolution);
 
-                DataTable saved = null;
-                f.OnMeSave += dt => saved = dt;
-                Assert.Empty(Messages(() => Click(f, "btnFinish_Click")));
+                DataTable saved = Finish(f);
                 Assert.Equal(Kinds(TypeSolution.WarmSolution, TypeSolution.GVS_SimpleSolution), Kinds(saved));
                 Assert.Equal(300000, (double)saved.Rows[1]["Q"], 0);
             }
