@@ -744,7 +744,7 @@ namespace HotExchager_Solver
                 // The plate count is recomputed for the weight and for the frame limit below. For
                 // non-type-0 units it becomes the ten-step count.
                 nPlaneCount = (!record.Mixed ? record.ChannelsCount + 1 : record.ChannelsCount + record.ChannelCount_TM + 1);
-                dr["NetWeight"] = he.GetWeight(nPlaneCount, m_PlaneManager.GetName(0), this.m_WrapperName, solver.MaxPowerIndex, 0);
+                dr["NetWeight"] = he.GetWeight(nPlaneCount, m_PlaneManager.GetName(0), cds.WrapperName, solver.MaxPowerIndex, 0);
             }
             else
             {

@@ -305,6 +305,10 @@ namespace HotExchager_Solver.Tests
         {
             using (frmELSALIO f = Wizard())
             {
+                // heating with VITON seals, ventilation (the last pass) with EPDM
+                Type(f, "comboBoxWrapper", "VITON G 200");
+                NextTo(f, 2);
+                Type(f, "comboBoxWrapper", "EPDM 150");
                 NextTo(f, 5);
                 Get<RadioButton>(f, "radioButtonMono").Checked = true;
                 Assert.Empty(Next(f));
@@ -314,6 +318,11 @@ namespace HotExchager_Solver.Tests
                 DataRow warm = saved.Rows[0];
                 Assert.Equal("НН№", warm["PTOType"]);
                 Assert.Equal(130.0, (double)warm["T1"]);
+                // the heating unit is weighed with its own seals
+                ConsDataSystem cds = Get<ConsDataSystem>(f, "m_WarmSystem");
+                TalveNex.HotExchanger he = (TalveNex.HotExchanger)Get<System.Collections.ArrayList>(f, "m_WarmList")[cds.SolutionIndex];
+                Assert.Equal("VITON G 200", warm["GasketMaterialId"]);
+                Assert.Equal(he.GetWeight((int)warm["PlatesNum"], "AISI 316", "VITON G 200", 0, 0), (double)warm["NetWeight"]);
                 // Gunit 0: t/h
                 Assert.Equal(Get<TalveNex.Solver_Base>(f, "m_WarmSolver").G1 * 3.6, (double)warm["G1"], 6);
                 // each row's load in kcal/h: heating 0.5 and ventilation 0.2 Gcal/h
