@@ -235,7 +235,7 @@ namespace ZenvaRex
 			// рисование вспомогательных линий и подписывание их (верт. линии)
 			for ( i=1; i < ( m_MaxT-m_MinT ) / 10; i++ )					// x
 			{
-				nx = (float)rect.Width / (float)((m_MaxT-m_MinT)/10) * i +rect.X;// посчитаем координаты
+				nx = (float)rect.Width / ((float)Math.Max(m_MaxT-m_MinT, 1)/10) * i +rect.X;// посчитаем координаты
 				// дополнительные линии сетки (верт.)
 				g.DrawLine( myPen, nx, 40, nx, c_nTop+rect.Height );
 			}
@@ -246,7 +246,7 @@ namespace ZenvaRex
 			{
 				string s;												// для надписей на линиях
 				// The label loop starts at 0 so the left border gets a label too.
-				nx = (float)rect.Width / (float)((m_MaxT-m_MinT)/10) * i + rect.X;	// посчитаем координаты
+				nx = (float)rect.Width / ((float)Math.Max(m_MaxT-m_MinT, 1)/10) * i + rect.X;	// посчитаем координаты
 				// подписываем верт. оси
 				s = (m_MinT + i * 10).ToString();
 				SizeF sz = g.MeasureString( s, fnt );
@@ -255,7 +255,7 @@ namespace ZenvaRex
 			}
 			
 			// рисование вспомогательных линий и подписывание их (гориз. линий)
-			float szn = ((float)rect.Width)/((float)((m_MaxT-m_MinT)/10));
+			float szn = ((float)rect.Width)/((float)Math.Max(m_MaxT-m_MinT, 1)/10);
 			// For example a height of 300 and a step of 70 give f = 5, which makes five equal
 			// bands.
 			int f = (int)( rect.Height / szn ) + 1;
@@ -332,7 +332,7 @@ namespace ZenvaRex
 			// The divisor is negative so larger values map upward on screen, toward smaller pixel
 			// Y.
 			divy=(double)(rect.Height / (min - max));				// y коэффициент
-			divx=(double)rect.Width / (double)(m_MaxT - m_MinT);	// x коэффициент
+			divx=(double)rect.Width / (double)Math.Max(m_MaxT - m_MinT, 1);	// x коэффициент
 			
 			// определение первой пары координат окна рисования
 			oldx = (double)m_dataX[0];								// первая точка
