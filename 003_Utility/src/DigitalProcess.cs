@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Utility
 {
@@ -25,13 +26,13 @@ namespace Utility
 			result=0;
 			bool bRes;
 			bRes=true;
-			if(!Double.TryParse(sItem,out result))
+			if(!Double.TryParse(sItem,NumberStyles.Float,CultureInfo.CurrentCulture,out result))
 			{
 				// Tries the current culture first, then each decimal separator in turn, so "1,5"
 				// and "1.5" both parse whatever the system locale is.
-				if(!Double.TryParse(sItem.Replace(',','.'),out result))
+				if(!Double.TryParse(sItem.Replace(',','.'),NumberStyles.Float,CultureInfo.CurrentCulture,out result))
 				{
-					if(!Double.TryParse(sItem.Replace('.',','),out result))
+					if(!Double.TryParse(sItem.Replace('.',','),NumberStyles.Float,CultureInfo.CurrentCulture,out result))
 					{
 						bRes=false;
 					}
