@@ -320,9 +320,8 @@ namespace Utility
 			sw.WriteLine("<Table1>");
 			sw.WriteLine("<m_Name>"+System.Security.SecurityElement.Escape(sName)+"</m_Name>");
 			sw.WriteLine("<m_MinT>0</m_MinT>");
-			// Tmax is written with the current culture's separator, unlike the point values, which
-			// have their comma replaced.
-			sw.WriteLine("<m_MaxT>"+Tmax.ToString()+"</m_MaxT>");
+			// Tmax has its comma replaced, like the point values.
+			sw.WriteLine("<m_MaxT>"+Tmax.ToString().Replace(',','.')+"</m_MaxT>");
 			sw.WriteLine("</Table1>");
 			sw.WriteLine("<Table2>");
 			sw.WriteLine("<m_Name>Плотность</m_Name>");
