@@ -459,7 +459,7 @@ namespace HotExchager_Solver
 			}
 			else
 			{
-				weight = he.Weight16[comboSpeciality.SelectedIndex, Math.Max(comboTinkered.SelectedIndex, 0)];
+				weight = he.Weight16[Math.Max(comboSpeciality.SelectedIndex, 0), Math.Max(comboTinkered.SelectedIndex, 0)];
 			}
 			m_re2.Weight = weight;
 			num--;
@@ -618,6 +618,7 @@ namespace HotExchager_Solver
 			}
 			if (m_re2 == null)
 			{
+				btnSave.Enabled = false;
 				MessageBox.Show("Невозможно произвести поверочный расчет с этими данными!");
 				return;
 			}
@@ -991,7 +992,7 @@ namespace HotExchager_Solver
 				}
 				comboFlow.SelectedIndex = m_report.ForwardFlow;
 				// Report mode recomputes at once, while comboSpeciality is still empty. This is
-				// why ComputeWeight reads its index through Math.Max(…, 0) for plain exchangers.
+				// why ComputeWeight reads its index through Math.Max(…, 0) for both kinds of exchanger.
 				PerformAction();
 			}
 			// Both modes fill the speciality list last, and selecting it writes the same index
