@@ -1134,7 +1134,7 @@ namespace HotExchager_Solver
       report.ConfigureIndex = cmbGeometry.SelectedIndex;
       report.DQ = (int)m_solver2.OutDQ;
       report.ZFactor = m_solver2.ZFactor;
-      report.R = m_solver2.Rolt / (1000 * 1000);
+      report.R = m_solver2.Rolt;
       report.Speciality = m_PTOSpeciality.Index;
       report.BXin = checkBox1.Checked;
       report.Xin = m_solver2.Xin;
@@ -1178,7 +1178,7 @@ namespace HotExchager_Solver
       {
         MessageBox.Show(strResult, "Неправильный ввод данных",
          MessageBoxButtons.OK, MessageBoxIcon.Error);
-        btnSave.Enabled = true;
+        btnSave.Enabled = m_re2 != null;
         return;
       }
       int heIndex = cmbHe.SelectedIndex;
@@ -1345,7 +1345,7 @@ namespace HotExchager_Solver
       {
         MessageBox.Show("Невозможно произвести расчет с этими данными");
       }
-      btnSave.Enabled = true;
+      btnSave.Enabled = m_re2 != null;
     }
     /// <summary>
     /// Lets through digits, Backspace, '-' and the culture's decimal separator. Every other

@@ -162,7 +162,8 @@ namespace HotExchager_Solver.Tests
                 Assert.NotEqual("", Find<TextBox>(f, "txtReserve").Text);
             });
             // The steam check as Form5 saves it, its saturated-steam box ticked as the form opens:
-            // 0,5 t/h of steam at 3 ata into 10,3 t/h of water from 70 C in an HH-07 of 19 plates.
+            // 0,5 t/h of steam at 3 ata into 10,3 t/h of water from 70 C in an HH-07 of 19 plates,
+            // with a fouling factor of 50 m2K/MW.
             AirCheckForReport steam = null;
             string load = null;
             WithMain(main => Modal(() => Click(main, "btnAirCheck"), f =>
@@ -170,6 +171,8 @@ namespace HotExchager_Solver.Tests
                 ComboBox he = Find<ComboBox>(f, "cmbHe");
                 he.SelectedIndex = he.Items.IndexOf("HH№07");
                 Type(f, "txtCheckCount", "19", "txtG1", "0,5", "txtG2", "10,3", "txtT3", "70", "txtPs", "3");
+                Find<ComboBox>(f, "comboZ").SelectedIndex = 1;
+                Type(f, "txtOutDQ1", "50");
                 Click(f, "button2");
                 load = Find<TextBox>(f, "txtQ1").Text;
                 steam = (AirCheckForReport)typeof(Form5).GetMethod("GetSaveReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
@@ -181,6 +184,7 @@ namespace HotExchager_Solver.Tests
                 Assert.Equal("19", Find<TextBox>(f, "txtCheckCount").Text);
                 Assert.Equal("0,5", Find<TextBox>(f, "txtG1").Text);
                 Assert.Equal("3", Find<TextBox>(f, "txtPs").Text);
+                Assert.Equal("50", Find<TextBox>(f, "txtOutDQ1").Text);
                 Click(f, "button2");
                 Assert.Equal(load, Find<TextBox>(f, "txtQ1").Text);
             });
