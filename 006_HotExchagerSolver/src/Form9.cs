@@ -507,7 +507,7 @@ namespace HotExchager_Solver
 			m_SelectedHe.ShellCold = m_solver.ShellColdIndex;
 			m_SelectedHe.PercentHot = m_solver.ShellHotProc;
 			m_SelectedHe.PercentCold = m_solver.ShellColdProc;
-			m_SelectedHe.Q = m_solver.Q;
+			m_SelectedHe.Q = m_Q;
 			m_SelectedHe.ForwardFlow = m_solver.ForwardFlow ? 1 : 0;
 			return m_SelectedHe;
 		}
@@ -1592,7 +1592,7 @@ namespace HotExchager_Solver
 		/// </summary>
 		private void button4_Click(object sender, System.EventArgs e)
 		{
-			if(m_re == null) 
+			if(m_re == null || this.GetCurSel() < 0) 
 				return;
 			Form13 frm = new Form13 ();
 			frm.Air = m_bAir;
@@ -1789,6 +1789,8 @@ namespace HotExchager_Solver
 		}
 		private void btnCRM_Click(object sender, System.EventArgs e)
 		{
+			if(this.GetCurSel() < 0)
+				return;
 			if(MessageBox.Show("Экспортировать решение в БД?",
 				"Evlatix", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{

@@ -295,6 +295,10 @@ namespace HotExchager_Solver.Tests
             DataRow sent = null;
             f.OnMeSave += delegate(DataRow dr) { sent = dr; };
             f.Show();
+            lv = Get<ListView>(f, "listView1");
+            lv.SelectedItems.Clear();
+            Assert.Empty(Modals(() => Click(f, "btnCRM_Click")));
+            lv.Items[0].Selected = true;
             List<Form> asked = Modals(() => Click(f, "btnCRM_Click"));
             Assert.Equal("Экспортировать решение в БД?", Message(asked.Single()));
             Assert.Equal(re.TsOUT, (double)sent["SaturationTemp"]);
