@@ -52,14 +52,14 @@ namespace HotExchager_Solver
         }
         /// <summary>
         /// Gives volume flow per the comments below. For kg with G = 1 and Ro = 1000, the result is
-        /// 3600. Ro of zero gives infinity or NaN.
+        /// 3.6. Ro of zero gives infinity or NaN.
         /// </summary>
         static public double ConvertG(double G, GMeasure From,double Ro)
         {
             double res;
             if (From == GMeasure.kg)
             {
-                res = G * 3600 / Ro * 1000; // м.куб.\ч
+                res = G * 3600 / Ro; // м.куб.\ч
             }
             else
             {

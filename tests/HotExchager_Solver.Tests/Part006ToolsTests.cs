@@ -18,7 +18,7 @@ namespace HotExchager_Solver.Tests
             Assert.Equal(2, MeasureConverter.ConvertQ(2000, QMeasure.kWat, QMeasure.Mwat), 10);
             Assert.Equal(10, MeasureConverter.ConvertG(36, GMeasure.T, GMeasure.kg), 10);
             Assert.Equal(36, MeasureConverter.ConvertG(10, GMeasure.kg, GMeasure.T), 10);
-            Assert.Equal(3600, MeasureConverter.ConvertG(1, GMeasure.kg, 1000.0), 10);
+            Assert.Equal(3.6, MeasureConverter.ConvertG(1, GMeasure.kg, 1000.0), 10);
             Assert.Equal(10, MeasureConverter.ConvertR(98.067, RMeasure.kPa, RMeasure.WaterColumn), 10);
             Assert.Equal(1, MeasureConverter.ConvertR(98.067, RMeasure.kPa, RMeasure.bar), 10);
         }
