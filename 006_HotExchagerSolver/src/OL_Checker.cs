@@ -302,17 +302,17 @@ namespace HotExchager_Solver
                 else if (G1measure == 1)
                 {
                     PhisicFeatureManager pfm = new PhisicsDependency.PhisicFeatureManager();
-                    PhisicFeatures pFFirstHot = pfm.GetPhisicFeatures(iHotIndex);
+                    PhisicFeatures pFFirstHot = pfm.GetPhisicFeatures(iColdIndex);
                     pFFirstHot.ProcCold = ProcCold;
-                    double ro = pFFirstHot.Ro((T1 + T2) / 2.0, 0);
+                    double ro = pFFirstHot.Ro((T3 + T4) / 2.0, 1);
                     G2 = G2 * ro / 1000.0 / 3.6;
                 }
                 else
                 {
                     PhisicFeatureManager pfm = new PhisicsDependency.PhisicFeatureManager();
-                    PhisicFeatures pFFirstHot = pfm.GetPhisicFeatures(iHotIndex);
+                    PhisicFeatures pFFirstHot = pfm.GetPhisicFeatures(iColdIndex);
                     pFFirstHot.ProcCold = ProcCold;
-                    double ro = pFFirstHot.Ro((T1 + T2) / 2.0, 0);
+                    double ro = pFFirstHot.Ro((T3 + T4) / 2.0, 1);
                     G2 = G2 * ro / 3600000.0;
                 }
                 G2idci = true;
@@ -437,12 +437,12 @@ namespace HotExchager_Solver
                         }
                         else if (G1measure == 1)
                         {
-                            double ro1 = pFFirstHot.Ro((nT1 + nT2) / 2.0, 0);
+                            double ro1 = pFFirstCold.Ro((nT1 + nTs) / 2.0, 0);
                             resultChecker.G1 = (G1 / ro1) * 3600.0;
                         }
                         else
                         {
-                            double ro = pFFirstHot.Ro((nT1 + nT2) / 2.0, 0);
+                            double ro = pFFirstCold.Ro((nT1 + nTs) / 2.0, 0);
                             resultChecker.G1 = (G1 / ro) * 3600000.0;
                         }
                         resultChecker.G1Restored = true;
@@ -516,12 +516,12 @@ namespace HotExchager_Solver
                         }
                         else if (G1measure == 1)
                         {
-                            double ro = pfSecondCold.Ro((T1 + T2) / 2.0, 0);
+                            double ro = pfSecondCold.Ro((T3 + T4) / 2.0, 1);
                             resultChecker.G2 = (G2 / ro) * 3600.0;
                         }
                         else
                         {
-                            double ro = pfSecondCold.Ro((T1 + T2) / 2.0, 0);
+                            double ro = pfSecondCold.Ro((T3 + T4) / 2.0, 1);
                             resultChecker.G2 = (G2 / ro) * 3600000.0;
                         }
                         resultChecker.G2Restored = true;
@@ -606,12 +606,12 @@ namespace HotExchager_Solver
                         }
                         else if (G1measure == 1)
                         {
-                            double ro = pfSecondCold.Ro((T1 + T2) / 2.0, 0);
+                            double ro = pfSecondCold.Ro((T3 + T4) / 2.0, 1);
                             resultChecker.G2 = (G2 / ro) * 3600.0;
                         }
                         else
                         {
-                            double ro = pfSecondCold.Ro((T1 + T2) / 2.0, 0);
+                            double ro = pfSecondCold.Ro((T3 + T4) / 2.0, 1);
                             resultChecker.G2 = (G2 / ro) * 3600000.0;
                         }
                         resultChecker.G2Restored = true;
@@ -919,18 +919,18 @@ namespace HotExchager_Solver
                 {
                     PhisicFeatureManager pfm = new PhisicsDependency.PhisicFeatureManager();
                     PhisicFeatures pfColdSecond =
-                    pfm.GetPhisicFeatures(iHotIndex);
+                    pfm.GetPhisicFeatures(iColdIndex);
                     pfColdSecond.ProcCold = ProcCold;
-                    double ro1 = pfColdSecond.Ro((T1 + T2) / 2.0, 0);
+                    double ro1 = pfColdSecond.Ro((T3 + T4) / 2.0, 1);
                     G2 = G2 * ro1 / 1000.0 / 3.6;
                 }
                 else
                 {
                     PhisicFeatureManager pfm = new PhisicsDependency.PhisicFeatureManager();
                     PhisicFeatures pfColdSecond =
-                    pfm.GetPhisicFeatures(iHotIndex);
+                    pfm.GetPhisicFeatures(iColdIndex);
                     pfColdSecond.ProcCold = ProcCold;
-                    double ro1 = pfColdSecond.Ro((T1 + T2) / 2.0, 0);
+                    double ro1 = pfColdSecond.Ro((T3 + T4) / 2.0, 1);
                     G2 = G2 * ro1 / 3600000.0;
                 }
                 G2idci = true;
@@ -996,7 +996,7 @@ namespace HotExchager_Solver
                 PhisicFeatures pfColdSecond =
                     pfm.GetPhisicFeatures(iColdIndex);
                 pfColdSecond.ProcCold = ProcCold;
-                double Cp = pfColdSecond.Cp((T3 + T4) / 2.0, 0);
+                double Cp = pfColdSecond.Cp((T3 + T4) / 2.0, 1);
                 double Q0 = Cp * G2 * (T4 - T3);
                 double tempDif = Math.Abs(Q0 - Q);
                 double badPercent = 100 * tempDif / Q;
@@ -1110,12 +1110,12 @@ namespace HotExchager_Solver
                         }
                         else if (G1measure == 1)
                         {
-                            double ro = pfColdSecond.Ro((T1 + T2) / 2.0, 0);
+                            double ro = pfColdSecond.Ro((T3 + T4) / 2.0, 1);
                             resultChecker.G2 = (G2 / ro) * 3600.0;
                         }
                         else
                         {
-                            double ro = pfColdSecond.Ro((T1 + T2) / 2.0, 0);
+                            double ro = pfColdSecond.Ro((T3 + T4) / 2.0, 1);
                             resultChecker.G2 = (G2 / ro) * 3600000.0;
                         }
                         resultChecker.G2Restored = true;
@@ -1189,12 +1189,12 @@ namespace HotExchager_Solver
                         }
                         else if (G1measure == 1)
                         {
-                            double ro = pfColdSecond.Ro((T1 + T2) / 2.0, 0);
+                            double ro = pfColdSecond.Ro((T3 + T4) / 2.0, 1);
                             resultChecker.G2 = (G2 / ro) * 3600.0;
                         }
                         else
                         {
-                            double ro = pfColdSecond.Ro((T1 + T2) / 2.0, 0);
+                            double ro = pfColdSecond.Ro((T3 + T4) / 2.0, 1);
                             resultChecker.G2 = (G2 / ro) * 3600000.0;
                         }
                         resultChecker.G2Restored = true;
@@ -2247,9 +2247,9 @@ namespace HotExchager_Solver
             MaxT(dr, ref resultchecker);
             if (resultchecker.Code == 7)
                 return resultchecker;
-            // Because the unit here is liquid-to-liquid, AirTemperatureMode checks the hot side
-            // against the combined medium rather than the medium in EnvironmentHotId.
-            AirTemperatureMode(dr, ref resultchecker);
+            // Because the unit here is liquid-to-liquid, TemperatureMode checks the hot side
+            // against the medium in EnvironmentHotId.
+            TemperatureMode(dr, ref resultchecker);
             if (resultchecker.Code > 1)
                 return resultchecker;
             MaxG(dr, ref resultchecker);

@@ -10,6 +10,7 @@ namespace HotExchager_Solver.Tests
     {
         static readonly Guid HH04 = new Guid("2ea01c05-12fd-4859-99f3-3ab4fe711005"); // GUIDs_PTO_Manager: HH-04, Gmax 17 t/h
         static readonly Guid TonnesPerHour = new Guid("07db4c19-2b41-4ddf-bf95-a11fe7879abd");
+        static readonly Guid CubicMetresPerHour = new Guid("5b7b08a0-1b05-4e1f-9326-2c6a25f215c4");
         static readonly Guid MWatt = new Guid("00000000-0000-0000-0000-000000000001"); // any id but Gcal's
         static readonly Guid EthyleneGlycol = new Guid("25fb8684-4742-4778-8d80-0c857ec465d4");
         static readonly string[] Balance = { "Q", "G1", "G2", "T1", "T2", "T3", "T4" };
@@ -80,6 +81,13 @@ namespace HotExchager_Solver.Tests
                 Assert.Equal((double)given, Value(rc, name), (double)given * 0.005);
                 r[name] = given;
             }
+
+            // In m3/h each side's flow goes with its own water's density: 10 m3/h at 80 C give
+            // about 227 kW, which is about 3.93 m3/h of water at 35 C.
+            r = WaterRow();
+            r["GMeasureId"] = CubicMetresPerHour;
+            rc = OL_Checker.CheckFor(r);
+            Assert.InRange(rc.G2, 3.91, 3.94);
         }
 
         [Fact]
