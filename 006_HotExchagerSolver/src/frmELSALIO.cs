@@ -922,7 +922,7 @@ namespace HotExchager_Solver
         }
 
         /// <summary>
-        /// All unit branches write the same value, G times 3.6, whatever Gunit is.
+        /// Writes G in the unit selected by Gunit: t/h, m³/h or l/h, using density for volume units.
         /// </summary>
         private void FillG(ref DataRow dr, ref TalveNex.Solver_Base solver)
         {
@@ -932,11 +932,11 @@ namespace HotExchager_Solver
             }
             else if (this.m_MyCRM.Gunit == 1)
             {
-                dr["G1"] = solver.G1 * 3.6;
+                dr["G1"] = solver.G1 * 3600.0 / solver.RoHot;
             }
             else
             {
-                dr["G1"] = solver.G1 * 3.6;
+                dr["G1"] = solver.G1 * 3600000.0 / solver.RoHot;
             }
             if (this.m_MyCRM.Gunit == 0)
             {
@@ -944,11 +944,11 @@ namespace HotExchager_Solver
             }
             else if (this.m_MyCRM.Gunit == 1)
             {
-                dr["G2"] = solver.G2 * 3.6;
+                dr["G2"] = solver.G2 * 3600.0 / solver.RoCold;
             }
             else
             {
-                dr["G2"] = solver.G2 * 3.6;
+                dr["G2"] = solver.G2 * 3600000.0 / solver.RoCold;
             }
         }
     }
