@@ -419,7 +419,7 @@ namespace GalsaVan
 
             // Решение Система 1 и 2 контура для ТК
             if (!SolveSystem(M1, M3, rTK, rTM, r1Hot, m_VfHot, m_G1))
-                return 0;
+                return double.NaN;
 
             // These values must be read now, because the next SolveSystem call overwrites
             // m_SystemSolution.
@@ -447,7 +447,7 @@ namespace GalsaVan
             }
 
             if (!SolveSystem(M1, M3, rTK, rTM, r1Cold, m_VfCold, m_G2))
-                return 0;
+                return double.NaN;
 
             W0ColdTK = m_SystemSolution.A1;
             W0ColdTM = m_SystemSolution.A2;
@@ -643,6 +643,7 @@ namespace GalsaVan
 
             // As in SolveCheck, A1 holds T2 and A2 holds T4, even when the iteration limit was
             // hit.
+            if (double.IsNaN(xxH)) bRes = false;
             m_SystemSolution.A1 = t22;
             m_SystemSolution.A2 = t42;
 
@@ -714,7 +715,7 @@ namespace GalsaVan
 
             // Решение Система 1 и 2 контура для ТK
             if (!SolveSystem(M1, M3, rTL, rTM, r1Hot, m_VfHot, m_G1))
-                return -1;  // шляпа
+                return double.NaN;  // шляпа
 
             W0HotTL = m_SystemSolution.A1;
             W0HotTM = m_SystemSolution.A2;
@@ -740,7 +741,7 @@ namespace GalsaVan
 
             // Решение Система 1 и 2 контура для ТM
             if (!SolveSystem(M1, M3, rTL, rTM, r1Cold, m_VfCold, m_G2))
-                return -1;  // шляпа
+                return double.NaN;  // шляпа
 
             W0ColdTL = m_SystemSolution.A1;
             W0ColdTM = m_SystemSolution.A2;
@@ -932,6 +933,7 @@ namespace GalsaVan
                 }
             }
 
+            if (double.IsNaN(xxH)) bRes = false;
             m_SystemSolution.A1 = t22;
             m_SystemSolution.A2 = t42;
 
