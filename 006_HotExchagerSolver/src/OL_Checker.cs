@@ -1294,6 +1294,8 @@ namespace HotExchager_Solver
             sm.AddTinkeredHE();
             sm.AddBigSize();
             TalveNex.HotExchanger hem = sm.GetPTOByName(n);
+            if (hem == null)
+                return;
 
             int ShellHotIndex = 0;
             int ShellColdIndex = 0;

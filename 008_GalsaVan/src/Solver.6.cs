@@ -174,9 +174,12 @@ namespace GalsaVan
 			HotExchanger exchanger = null;
 			while (enumerator.MoveNext())
 			{
-				exchanger = (HotExchanger) enumerator.Current;
-				if (exchanger.Name == Name)
+				HotExchanger current = (HotExchanger) enumerator.Current;
+				if (current.Name == Name)
+				{
+					exchanger = current;
 					break;
+				}
 			}
 			return exchanger;
 		}
@@ -843,7 +846,7 @@ namespace GalsaVan
 				
 				//записи записываем в новую переменную (тем самым оставляем только те, которые подходят)
 				if ((wHot < m_Wmin) || (wCold < m_Wmin))
-					break;
+					continue;
 
 				// 6.0 is the same velocity ceiling that Wmax returns.
 				if ((wHot < 6.0) && (wCold < 6.0))
