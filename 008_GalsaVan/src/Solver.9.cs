@@ -479,7 +479,7 @@ namespace GalsaVan {
 							customer1.DeltaAirP = tdeltaP;
 							customer1.T2 = tT2;
 							customer1.Ts = tTs;
-							customer.Rolt = m_Rotl;
+							customer1.Rolt = m_Rotl;
 							HotRecord retRE2 = customer1.AirProcess(Xin, m_Xin, itpType, elementType, N,m_ShellHotIndex, m_ShellColdIndex);
 							if (retRE2.Q > 0) {
 								retRE1.dPpHot = retRE2.dPpHot;
