@@ -63,8 +63,8 @@ namespace TalveNex
         // функция записывает схему и содержимое в выбранные файлы
         public void WriteXML(string PathShema, string PathContent, ArrayList list)
         {
-            // Rows are appended to the table without clearing it first, so a second WriteXML on
-            // the same instance also writes the rows of the first call.
+            // Clearing drops rows from any earlier read or write so the file holds only this list.
+            m_dt.Clear();
             IEnumerator enumerator = list.GetEnumerator();
             while (enumerator.MoveNext())
             {
