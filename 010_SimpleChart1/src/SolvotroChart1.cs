@@ -159,6 +159,11 @@ namespace SimpleChart1
 				{
 					components.Dispose();
 				}
+				if (m_bitmap != null)
+				{
+					m_bitmap.Dispose();
+					m_bitmap = null;
+				}
 			}
 			base.Dispose( disposing );
 		}
@@ -210,6 +215,7 @@ namespace SimpleChart1
         {
             // Cleared first so that a zero-sized box leaves no bitmap, and DrawChart then returns
             // without drawing.
+            if (m_bitmap != null) { pictureBox1.Image = null; m_bitmap.Dispose(); }
             m_bitmap = null;
             if (pictureBox1.Width <= 0 || pictureBox1.Height <= 0) return;
             // 32 bits a pixel: Mono's PictureBox shows a 24-bit bitmap as blank.
