@@ -13,7 +13,7 @@ using Xunit;
 namespace HotExchager_Solver.Tests
 {
     /// <summary>
-    /// frmELSALIO, the substation wizard (part 006, with 005's variant card), driven through its
+    /// frmELSALIO, the substation wizard (with ELSALIO_Solution's variant card), driven through its
     /// own handlers page by page.
     /// </summary>
     public class ElsalioTests

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    // Geometry of the temperature charts of 001 and 010 (same scale: -20..200, offsets 12), taken
+    // Geometry of the temperature charts of ObdeRix and SimpleChart1 (same scale: -20..200, offsets 12), taken
     // from the drawing code, for a chart control of 400 x 300.
     internal static class ChartProbe
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    // 008_GalsaVan: the Solver's selection and rating jobs on the full catalogue.
+    // GalsaVan: the Solver's selection and rating jobs on the full catalogue.
     public class Part008Tests
     {
         const double Duty = 500000, DpLimit = 50000, Margin = 10;
