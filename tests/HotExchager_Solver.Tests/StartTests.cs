@@ -11,7 +11,7 @@ namespace HotExchager_Solver.Tests
     /// The main window's entries, through its own buttons: each modal window it opens is handed in
     /// turn to the next check and then closed.
     /// </summary>
-    public class Part006StartTests
+    public class StartTests
     {
         static T Find<T>(Control f, string name) where T : Control
         {

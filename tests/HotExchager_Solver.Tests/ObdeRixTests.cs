@@ -54,7 +54,7 @@ namespace HotExchager_Solver.Tests
         public static int T(int y) { return (int)(-220f / (H - 36 + 1) * (y - 12 + 1) + 200); }
     }
 
-    public class Part001Tests
+    public class ObdeRixTests
     {
         static AirChart Chart(List<string> events)
         {

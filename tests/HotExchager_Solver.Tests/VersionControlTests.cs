@@ -3,7 +3,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    public class Part004Tests
+    public class VersionControlTests
     {
         [Fact]
         public void VersionLabelsAreBuiltFromTheVersion()

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    public class Part009Tests
+    public class TalveNexTests
     {
         private static HotExchanger Exchanger(string name)
         {

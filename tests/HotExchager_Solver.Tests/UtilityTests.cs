@@ -6,7 +6,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    public class Part003Tests
+    public class UtilityTests
     {
         [Fact]
         public void GetDoubleFormatRoundsAtNoDigitsAndTruncatesOtherwise()

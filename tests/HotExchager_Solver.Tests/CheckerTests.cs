@@ -6,7 +6,7 @@ using Xunit;
 namespace HotExchager_Solver.Tests
 {
     // The questionnaire checks of OL_Checker on rows with CRM_Store's columns; the CRM store itself.
-    public class Part006CheckerTests
+    public class CheckerTests
     {
         static readonly Guid HH04 = new Guid("2ea01c05-12fd-4859-99f3-3ab4fe711005"); // GUIDs_PTO_Manager: HH-04, Gmax 17 t/h
         static readonly Guid TonnesPerHour = new Guid("07db4c19-2b41-4ddf-bf95-a11fe7879abd");

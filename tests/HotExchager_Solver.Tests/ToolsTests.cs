@@ -8,7 +8,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    public class Part006ToolsTests
+    public class ToolsTests
     {
         [Fact]
         public void MeasureConverterGoesThroughTheBaseUnits()

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    public class Part006ReportTests
+    public class ReportTests
     {
         // WriteXml to a file, then ReadXml into a new report of the same kind, as a saved report is opened.
         static T RoundTrip<T>(T report) where T : MyReport, new()

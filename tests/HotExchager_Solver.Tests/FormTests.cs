@@ -15,7 +15,7 @@ namespace HotExchager_Solver.Tests
     /// <summary>
     /// Form5, Form9, Form16 and the dialogs they open, driven through their own handlers.
     /// </summary>
-    public class Part006FormTests
+    public class FormTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
@@ -69,7 +69,7 @@ namespace HotExchager_Solver.Tests
 
         static Form16 NewForm16(PhisicFeatureManager man, out Solver_Base s)
         {
-            s = Part008Tests.Catalogue();
+            s = GalsaVanTests.Catalogue();
             s.T1 = 95; s.T2 = 70; s.T3 = 10; s.T4 = 60; s.Q = 500000;
             Form16 f = new Form16();
             f.SetManager(ref man);
@@ -118,7 +118,7 @@ namespace HotExchager_Solver.Tests
         /// </summary>
         static Form5 NewForm5(PhisicFeatureManager man)
         {
-            Solver_Base s = Part008Tests.Catalogue();
+            Solver_Base s = GalsaVanTests.Catalogue();
             s.T1 = 125; s.T3 = 10; s.G1 = 1 / 3.6; s.G2 = 10 / 3.6; s.DeltaAirP = 2 * 98067; s.Xin = 1;
             Form5 f = new Form5();
             f.SetManager(ref man);
@@ -197,7 +197,7 @@ namespace HotExchager_Solver.Tests
         /// </summary>
         static Solver Design(PhisicFeatureManager man, double T1, double T2, double T3, double T4, double Q)
         {
-            Solver s = Part008Tests.Catalogue();
+            Solver s = GalsaVanTests.Catalogue();
             s.SetManager(ref man);
             PhisicFeatures w = man.GetPhisicFeatures(0);
             double tc = (T3 + T4) / 2;

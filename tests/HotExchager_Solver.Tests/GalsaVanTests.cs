@@ -10,7 +10,7 @@ using Xunit;
 namespace HotExchager_Solver.Tests
 {
     // GalsaVan: the Solver's selection and rating jobs on the full catalogue.
-    public class Part008Tests
+    public class GalsaVanTests
     {
         const double Duty = 500000, DpLimit = 50000, Margin = 10;
 
@@ -278,7 +278,7 @@ namespace HotExchager_Solver.Tests
         [Fact]
         public void WriteXML_ReadXML_round_trip()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "Part008_" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "GalsaVan_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
             {

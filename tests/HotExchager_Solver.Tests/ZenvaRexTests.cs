@@ -4,7 +4,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    public class Part002Tests
+    public class ZenvaRexTests
     {
         static Bitmap Render(MyChart c, int w, int h)
         {

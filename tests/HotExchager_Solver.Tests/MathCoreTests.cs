@@ -3,7 +3,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    public class Part007Tests
+    public class MathCoreTests
     {
         [Fact]
         public void VectorAndMatrixOperations()

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    public class Part011Tests
+    public class PhisicsDependencyTests
     {
         private static void Near(double expected, double actual, double relTol)
         {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace HotExchager_Solver.Tests
 {
-    public class Part010Tests
+    public class SimpleChart1Tests
     {
         static SolvotroChart1 Chart(List<string> events)
         {
