@@ -302,17 +302,17 @@ namespace HotExchager_Solver
                 else if (G1measure == 1)
                 {
                     PhisicFeatureManager pfm = new PhisicsDependency.PhisicFeatureManager();
-                    PhisicFeatures pFFirstHot = pfm.GetPhisicFeatures(iColdIndex);
-                    pFFirstHot.ProcCold = ProcCold;
-                    double ro = pFFirstHot.Ro((T3 + T4) / 2.0, 1);
+                    PhisicFeatures pfSecondCold = pfm.GetPhisicFeatures(iColdIndex);
+                    pfSecondCold.ProcCold = ProcCold;
+                    double ro = pfSecondCold.Ro((T3 + T4) / 2.0, 1);
                     G2 = G2 * ro / 1000.0 / 3.6;
                 }
                 else
                 {
                     PhisicFeatureManager pfm = new PhisicsDependency.PhisicFeatureManager();
-                    PhisicFeatures pFFirstHot = pfm.GetPhisicFeatures(iColdIndex);
-                    pFFirstHot.ProcCold = ProcCold;
-                    double ro = pFFirstHot.Ro((T3 + T4) / 2.0, 1);
+                    PhisicFeatures pfSecondCold = pfm.GetPhisicFeatures(iColdIndex);
+                    pfSecondCold.ProcCold = ProcCold;
+                    double ro = pfSecondCold.Ro((T3 + T4) / 2.0, 1);
                     G2 = G2 * ro / 3600000.0;
                 }
                 G2idci = true;
