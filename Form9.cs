@@ -857,8 +857,8 @@ namespace HotExchager_Solver
 			{
 				// Selects the first row through the control's index collection. m_nCutIndex is
 				// reset so the arrow marker starts at row 0.
-				System.Windows.Forms.ListView.SelectedIndexCollection sss = new ListView.SelectedIndexCollection(listView1);
-				sss.Add(0);
+				System.Windows.Forms.ListView.SelectedIndexCollection selected = new ListView.SelectedIndexCollection(listView1);
+				selected.Add(0);
 				m_nCutIndex = 0;
 			}
 			listView1.EndUpdate();
@@ -2334,10 +2334,10 @@ namespace HotExchager_Solver
 		private int GetCurSel()
 		{
 			int nIndex = -1;
-			ListView.SelectedIndexCollection sss = new ListView.SelectedIndexCollection(listView1);
-			if(sss == null) return nIndex;
-			if(sss.Count < 1) return nIndex;
-			nIndex = sss[0];
+			ListView.SelectedIndexCollection selected = new ListView.SelectedIndexCollection(listView1);
+			if(selected == null) return nIndex;
+			if(selected.Count < 1) return nIndex;
+			nIndex = selected[0];
 
 			return nIndex;
 		}
