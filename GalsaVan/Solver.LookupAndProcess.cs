@@ -43,7 +43,7 @@ namespace GalsaVan
 			set{ m_Wmin = value; }
 		}
 		public double Wmax{
-			get{ return 6;}
+			get{ return m_Wmax;}
 		}
 		public double A{
 			get{ return m_A; }
@@ -848,8 +848,7 @@ namespace GalsaVan
 				if ((wHot < m_Wmin) || (wCold < m_Wmin))
 					continue;
 
-				// 6.0 is the same velocity ceiling that Wmax returns.
-				if ((wHot < 6.0) && (wCold < 6.0))
+				if ((wHot < m_Wmax) && (wCold < m_Wmax))
 					if ((fDpHot < m_A) && (fDpCold < m_A))
 						list.Add(he);
 			}
