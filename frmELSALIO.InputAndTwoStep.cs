@@ -716,7 +716,7 @@ lbl1:
 			double val=0;
 
 			text=txtQ1.Text.Replace('.',',');
-			if (!double.TryParse(text, out val) || val < 0)
+			if (!double.TryParse(text, out val) || val < 0 || val >= 100)
 			{
 				goto lbl1;
 			}

@@ -663,16 +663,15 @@ namespace HotExchager_Solver {
         }
 
         /// <summary>
-        /// The split is whole percent. 40 gives m_Q2=60 and m_dQ of about 0.667. 100 makes m_Q2
-        /// zero and m_dQ infinity, and more than 100 makes it negative. A fractional entry fails
-        /// int.TryParse and clears the fields.
+        /// The split is whole percent. 40 gives m_Q2=60 and m_dQ of about 0.667. An entry outside
+        /// 1 to 99, or a fractional one, clears the fields.
         /// </summary>
         private void txtQ1_TextChanged(object sender, EventArgs e) {
             if (m_bBlockEvent)
                 return;
             var x = 0;
             var str = txtQ1.Text.Replace('.', ',');
-            if (int.TryParse(str, out x) && x > 0) {
+            if (int.TryParse(str, out x) && x > 0 && x < 100) {
                 m_Q1 = x;
                 m_Q2 = 100 - x;
                 txtQ2.Text = m_Q2.ToString();

@@ -355,6 +355,11 @@ namespace HotExchager_Solver.Tests
                 Assert.Equal(new[] { "Ошибка ввода данных!" }, Messages(() => Click(f, "btnNext_Click")));
                 Assert.Equal(4, Page(f));
                 Assert.Equal("", Text(f, "txtB11"));
+                // a first-stage share of 100 % or more leaves the second stage none
+                Type(f, "txtB1", "5");
+                Type(f, "txtQ1", "150");
+                Assert.Equal(new[] { "Ошибка ввода данных!" }, Next(f));
+                Assert.Equal(4, Page(f));
             }
         }
 
